@@ -1,0 +1,1780 @@
+internal partial class Module1
+{
+	internal static unsafe void InitString(StringAllocator* allocator, StringBuffer* _Ptr, StringBuffer* _Val)
+	{
+		StringBuffer* ptr = _Ptr;
+		bool flag2 = false;
+		try
+		{
+			if (_Ptr == null)
+			{
+				flag2 = true;
+				return;
+			}
+			*(int*)((byte*)_Ptr + 20) = 15;
+			*(int*)((byte*)_Ptr + 16) = 0;
+			*(sbyte*)_Ptr = 0;
+			AssignChars(_Ptr, _Val);
+			flag2 = true;
+		}
+		finally
+		{
+			if (!flag2)
+			{
+				delete((void*)ptr, (void*)_Ptr);
+			}
+		}
+	}
+
+	internal static void SetFlagA()
+	{
+		Module1.ERR_TO_LD_FILE_MISSING = 1;
+	}
+
+	internal static void SetFlagB()
+	{
+		Module1.ERR_TO_MOVE_LD_FILE = 2;
+	}
+
+	internal static void SetFlagC()
+	{
+		Module1.ERR_TO_REPLACE_LD_FILE = 4;
+	}
+
+	internal unsafe static int REST_NET_GetPickMotorPower(PrinterStatus_t* status)
+	{
+		int result;
+		if (status == null)
+		{
+			result = -1;
+		}
+		else
+		{
+			result = (*(int*)((byte*)status + 56) & 127);
+		}
+		return result;
+	}
+
+	internal unsafe static int REST_NET_GetPickMotorPowerConfigEnabled(PrinterStatus_t* status)
+	{
+		int result;
+		if (status == null)
+		{
+			result = -1;
+		}
+		else
+		{
+			result = (*(int*)((byte*)status + 28) >> 10 & 1);
+		}
+		return result;
+	}
+
+	internal unsafe static int REST_NET_GetFrontInFrontOut(PrinterStatus_t* status)
+	{
+		int result;
+		if (status == null)
+		{
+			result = -1;
+		}
+		else
+		{
+			result = (*(int*)((byte*)status + 28) >> 11 & 1);
+		}
+		return result;
+	}
+
+	internal unsafe static int REST_NET_IsWaitingForFrontMediaRemoval(PrinterStatus_t* status)
+	{
+		int result;
+		if (status == null)
+		{
+			result = -1;
+		}
+		else
+		{
+			result = (*(int*)status >> 23 & 1);
+		}
+		return result;
+	}
+
+	internal unsafe static int REST_NET_GetAllowPrintingWasteInkFull(PrinterStatus_t* status)
+	{
+		int result;
+		if (status == null)
+		{
+			result = -1;
+		}
+		else
+		{
+			result = (*(int*)((byte*)status + 28) >> 12 & 1);
+		}
+		return result;
+	}
+
+	internal static void ResetPrinterCount()
+	{
+		Module1.noOfPrinters = 0;
+	}
+
+	internal static int checkPrinter(int printerNo)
+	{
+		if (printerNo >= 0 && printerNo < Module1.noOfPrinters)
+		{
+			return 1;
+		}
+		Module1.lastError = (ErrorCode)1;
+		return 0;
+	}
+
+	internal static ErrorCode PrinterGetLastError()
+	{
+		return Module1.lastError;
+	}
+
+	internal unsafe static sbyte* GetPrinterName(int PrinterNo)
+	{
+		return Module1.getPrinterName(PrinterNo);
+	}
+
+	internal unsafe static int REST_USB_getPrinterStatus(int printerNo, PrinterStatus_t* status)
+	{
+		int result;
+		if (!Module1.getOemsiMediapathDynValues(printerNo, status))
+		{
+			result = 0;
+		}
+		else
+		{
+			result = 1;
+		}
+		return result;
+	}
+
+	internal unsafe static MACHINE_STATE_t GetPrinterMachineState(PrinterStatus_t* printerStatus)
+	{
+		if (printerStatus == null)
+		{
+			return (MACHINE_STATE_t)(-1);
+		}
+		int originalMachineState = *(int*)((byte*)printerStatus + 256);
+		if (22 == originalMachineState && 4 == (*(int*)((byte*)printerStatus + 8) & 4))
+		{
+			return (MACHINE_STATE_t)26;
+		}
+		return (MACHINE_STATE_t)originalMachineState;
+	}
+
+	internal static int mm10_to_inch2400(int mm_10)
+	{
+		double num = mm_10 * 2400.0;
+		if (mm_10 < 0)
+		{
+			return (int)(num / 254.0 - 0.5);
+		}
+		return (int)(num / 254.0 + 0.5);
+	}
+
+	internal static int inch2400_to_mm10(int inch_2400)
+	{
+		double num = inch_2400 * 254.0;
+		if (inch_2400 < 0)
+		{
+			return (int)(num / 2400.0 - 0.5);
+		}
+		return (int)(num / 2400.0 + 0.5);
+	}
+
+	internal unsafe static int GetInkLevelK(PrinterStatus_t* status)
+	{
+		int result;
+		if (status == null)
+		{
+			result = -1;
+		}
+		else
+		{
+			result = (*(sbyte*)((byte*)status + 7) & 127);
+		}
+		return result;
+	}
+
+	internal unsafe static int GetInkLevelC(PrinterStatus_t* status)
+	{
+		int result;
+		if (status == null)
+		{
+			result = -1;
+		}
+		else
+		{
+			result = (*(short*)((byte*)status + 6) & 127);
+		}
+		return result;
+	}
+
+	internal unsafe static int GetInkLevelM(PrinterStatus_t* status)
+	{
+		int result;
+		if (status == null)
+		{
+			result = -1;
+		}
+		else
+		{
+			result = (*(int*)((byte*)status + 4) >> 8 & 127);
+		}
+		return result;
+	}
+
+	internal unsafe static int GetInkLevelY(PrinterStatus_t* status)
+	{
+		int result;
+		if (status == null)
+		{
+			result = -1;
+		}
+		else
+		{
+			result = (*(int*)((byte*)status + 4) & 127);
+		}
+		return result;
+	}
+
+	internal unsafe static int IsRefilledInkK(PrinterStatus_t* status)
+	{
+		int result;
+		if (status == null)
+		{
+			result = 0;
+		}
+		else
+		{
+			result = (*(int*)status >>> 11 & 1);
+		}
+		return result;
+	}
+
+	internal unsafe static int IsRefilledInkY(PrinterStatus_t* status)
+	{
+		int result;
+		if (status == null)
+		{
+			result = 0;
+		}
+		else
+		{
+			result = (*(int*)status >>> 10 & 1);
+		}
+		return result;
+	}
+
+	internal unsafe static int IsRefilledInkM(PrinterStatus_t* status)
+	{
+		int result;
+		if (status == null)
+		{
+			result = 0;
+		}
+		else
+		{
+			result = (*(int*)status >>> 9 & 1);
+		}
+		return result;
+	}
+
+	internal unsafe static int IsRefilledInkC(PrinterStatus_t* status)
+	{
+		int result;
+		if (status == null)
+		{
+			result = 0;
+		}
+		else
+		{
+			result = (*(int*)status >>> 8 & 1);
+		}
+		return result;
+	}
+
+	internal unsafe static int InkCodeErrorK(PrinterStatus_t* status)
+	{
+		int result;
+		if (status == null)
+		{
+			result = 0;
+		}
+		else
+		{
+			result = (*(int*)status >>> 7 & 1);
+		}
+		return result;
+	}
+
+	internal unsafe static int InkCodeErrorY(PrinterStatus_t* status)
+	{
+		int result;
+		if (status == null)
+		{
+			result = 0;
+		}
+		else
+		{
+			result = (*(int*)status >>> 6 & 1);
+		}
+		return result;
+	}
+
+	internal unsafe static int InkCodeErrorM(PrinterStatus_t* status)
+	{
+		int result;
+		if (status == null)
+		{
+			result = 0;
+		}
+		else
+		{
+			result = (*(int*)status >>> 5 & 1);
+		}
+		return result;
+	}
+
+	internal unsafe static int InkCodeErrorC(PrinterStatus_t* status)
+	{
+		int result;
+		if (status == null)
+		{
+			result = 0;
+		}
+		else
+		{
+			result = (*(int*)status >>> 4 & 1);
+		}
+		return result;
+	}
+
+	internal unsafe static MACHINE_STATE_t GetMachineState(PrinterStatus_t* status)
+	{
+		if (status == null)
+		{
+			return (MACHINE_STATE_t)(-1);
+		}
+		return (MACHINE_STATE_t)(*(int*)((byte*)status + 256));
+	}
+
+	internal unsafe static int GetErrorWarningList(int printerNo, sbyte*** ErrorList)
+	{
+		int result;
+		if (!Module1.getErrorWarningList(printerNo, ErrorList))
+		{
+			result = 0;
+		}
+		else
+		{
+			result = 1;
+		}
+		return result;
+	}
+
+	internal static int ConfirmErrorWarning(int printerNo)
+	{
+		int result;
+		if (!Module1.confirmErrorWarning(printerNo))
+		{
+			result = 0;
+		}
+		else
+		{
+			result = 1;
+		}
+		return result;
+	}
+
+	internal static int AlignPrintHead(int printerNo)
+	{
+		int result;
+		if (!Module1.alignPrintHead(printerNo))
+		{
+			result = 0;
+		}
+		else
+		{
+			result = 1;
+		}
+		return result;
+	}
+
+	internal unsafe static int getPageCount(int PrinterNo, int* pageCount)
+	{
+		int result;
+		if (!Module1.getTotalImpressions(PrinterNo, pageCount))
+		{
+			result = 0;
+		}
+		else
+		{
+			result = 1;
+		}
+		return result;
+	}
+
+	internal static int capPrintHead(int PrinterNo)
+	{
+		return Module1.REST_USB_COMMAND(PrinterNo, 31);
+	}
+
+	internal unsafe static int GetInkLevels(int printerNo, InkLevel_t* inkLevel)
+	{
+		int result;
+		if (!Module1.GetInkLevel(printerNo, inkLevel))
+		{
+			result = 0;
+		}
+		else
+		{
+			result = 1;
+		}
+		return result;
+	}
+
+	internal static int printCleaningVerificationPage(int printerNo)
+	{
+		int result;
+		if (!Module1.printInternalPage(printerNo, (InternalPage_t)3))
+		{
+			result = 0;
+		}
+		else
+		{
+			result = 1;
+		}
+		return result;
+	}
+
+	internal static int REST_USB_printDiagnosticsPage(int printerNo)
+	{
+		int result;
+		if (!Module1.printInternalPage(printerNo, (InternalPage_t)5))
+		{
+			result = 0;
+		}
+		else
+		{
+			result = 1;
+		}
+		return result;
+	}
+
+	internal unsafe static sbyte* getBaseFirmwareVersionString(int printerNo)
+	{
+		return Module1.GetBaseFirmwareVersionString(printerNo);
+	}
+
+	internal static void SetCounterTen()
+	{
+		Module1.attrW = 10;
+	}
+
+	internal static void SetCounterEleven()
+	{
+		Module1.attrDef = 11;
+	}
+
+	internal static void SetPolicyA()
+	{
+		Module1.r_values_Contents = vc_attributes.YesNoMaybe.Yes;
+	}
+
+	internal static void SetPolicyB()
+	{
+		Module1.r_values_Nullp = vc_attributes.YesNoMaybe.No;
+	}
+
+	internal static void SetPolicyC()
+	{
+		Module1.r_values_NotNull = vc_attributes.YesNoMaybe.Maybe;
+	}
+
+	internal static void SetModeZero()
+	{
+		Module1.r_access_Read = vc_attributes.AccessType.NoAccess;
+	}
+
+	internal static void SetModeOne()
+	{
+		Module1.r_access_Write = vc_attributes.AccessType.Read;
+	}
+
+	internal static void SetModeTwo()
+	{
+		Module1.r_access_ReadWrite = vc_attributes.AccessType.Write;
+	}
+
+	internal static void SetModeThree()
+	{
+		Module1.r_access_Write2 = vc_attributes.AccessType.ReadWrite;
+	}
+
+	internal unsafe static int getOemValues(int printerNo, OEMValues_t* oemValues)
+	{
+		int result;
+		if (!Module1.GetOemValues(printerNo, oemValues))
+		{
+			result = 0;
+		}
+		else
+		{
+			result = 1;
+		}
+		return result;
+	}
+
+	internal static int printNetworkConfigurationPage(int printerNo)
+	{
+		int result;
+		if (!Module1.printInternalPage(printerNo, (InternalPage_t)4))
+		{
+			result = 0;
+		}
+		else
+		{
+			result = 1;
+		}
+		return result;
+	}
+
+	internal static int USB_printInkDeliverySystemReport(int printerNo)
+	{
+		int result;
+		if (!Module1.USB_SEND_TAP_SEQ(printerNo, 60))
+		{
+			result = 0;
+		}
+		else
+		{
+			result = 1;
+		}
+		return result;
+	}
+
+	internal unsafe static int REST_USB_GetProductUsage(int printerNo, ProductUsage_t* pu)
+	{
+		return Module1.REST_USB_CL_GetProductUsage(printerNo, pu);
+	}
+
+	internal static int REST_USB_setSourceTray(int PrinterNo, SourceTray_t sourceTray)
+	{
+		if (PrinterNo < 0 || PrinterNo >= Module1.noOfPrinters)
+		{
+			Module1.lastError = (ErrorCode)1;
+			return 0;
+		}
+		return 0;
+	}
+
+	internal unsafe static sbyte* GetMachineStateString(MACHINE_STATE_t ms)
+	{
+		return Module1.getMachineStateString(ms);
+	}
+
+	internal unsafe static int REST_USB_GetNetworkSettings(int printerNo, sbyte** HostName, sbyte** IPv4DomainName, sbyte** IPv6DomainName)
+	{
+		int result;
+		if (!Module1.REST_USB_CL_GetNetworkSettings(printerNo, HostName, IPv4DomainName, IPv6DomainName))
+		{
+			result = 0;
+		}
+		else
+		{
+			result = 1;
+		}
+		return result;
+	}
+
+	internal unsafe static int REST_USB_SetNetworkSettings(int printerNo, sbyte* HostName, sbyte* IPv4DomainName, sbyte* IPv6DomainName)
+	{
+		int result;
+		if (!Module1.REST_USB_CL_SetNetworkSettings(printerNo, HostName, IPv4DomainName, IPv6DomainName))
+		{
+			result = 0;
+		}
+		else
+		{
+			result = 1;
+		}
+		return result;
+	}
+
+	internal unsafe static int printFromBuffer(int PrinterNo, void* buffer, int size)
+	{
+		int result;
+		if (!Module1.writeToPrintChannel(PrinterNo, (sbyte*)buffer, size))
+		{
+			result = 0;
+		}
+		else
+		{
+			result = 1;
+		}
+		return result;
+	}
+
+	internal unsafe static int REST_USB_GetBonjourSettings(int PrinterNo, int** enabled, sbyte** bonjourServiceName, sbyte** bonjourDomainName, BonjourPrintService** bps)
+	{
+		int result;
+		if (!Module1.REST_USB_CL_GetBonjourSettings(PrinterNo, enabled, bonjourServiceName, bonjourDomainName, bps))
+		{
+			result = 0;
+		}
+		else
+		{
+			result = 1;
+		}
+		return result;
+	}
+
+	internal unsafe static int REST_USB_SetBonjourSettings(int PrinterNo, int enabled, sbyte* bonjourServiceName, sbyte* bonjourDomainName, BonjourPrintService bps)
+	{
+		int result;
+		if (!Module1.REST_USB_CL_SetBonjourSettings(PrinterNo, enabled, bonjourServiceName, bonjourDomainName, bps))
+		{
+			result = 0;
+		}
+		else
+		{
+			result = 1;
+		}
+		return result;
+	}
+
+	internal static void SetPolicyD()
+	{
+		Module1.r_values_Contents_0 = vc_attributes.YesNoMaybe.Yes;
+	}
+
+	internal static void SetPolicyE()
+	{
+		Module1.r_values_Nullp_0 = vc_attributes.YesNoMaybe.No;
+	}
+
+	internal static void SetPolicyF()
+	{
+		Module1.r_values_NotNull_0 = vc_attributes.YesNoMaybe.Maybe;
+	}
+
+	internal static void SetModeFour()
+	{
+		Module1.r_access_Read_0 = vc_attributes.AccessType.NoAccess;
+	}
+
+	internal static void SetModeFive()
+	{
+		Module1.r_access_Write_0 = vc_attributes.AccessType.Read;
+	}
+
+	internal static void SetModeSix()
+	{
+		Module1.r_access_ReadWrite_0 = vc_attributes.AccessType.Write;
+	}
+
+	internal static void SetModeSeven()
+	{
+		Module1.r_access_Write2_0 = vc_attributes.AccessType.ReadWrite;
+	}
+
+	internal unsafe static char* FindWideSubstring(char* _Str, char* _SubStr)
+	{
+		return Module1.SearchWideString(_Str, _SubStr);
+	}
+
+	internal static void SetLimitInfinity()
+	{
+		Module1.DefaultBoundsNeg = double.PositiveInfinity;
+	}
+
+	internal static void SetLimitCopy()
+	{
+		Module1.DefaultBoundsPos = Module1.DefaultBoundsNeg;
+	}
+
+	internal unsafe static void ResetRestFileHandle()
+	{
+		Module1.USBFileHandleRest = (void*)(-1);
+	}
+
+	internal unsafe static void ResetPrintFileHandle()
+	{
+		Module1.USBFileHandlePrint = (void*)(-1);
+	}
+
+	internal static void ResetSupportedPrinterCount()
+	{
+		Module1.SupportedPrinterCount = 0;
+	}
+
+	internal static void ResetSupportedRestDeviceCount()
+	{
+		Module1.SupportedRestDevicesCount = 0;
+	}
+
+	internal unsafe static bool OpenPrinter(char* path)
+	{
+		Module1.USBFileHandlePrint = Module1.CreateFileW(path, 3221225472u, 3u, null, 3u, 0u, null);
+		int result;
+		if (Module1.USBFileHandlePrint == (void*)(-1))
+		{
+			result = 0;
+		}
+		else
+		{
+			result = 1;
+		}
+		return result != 0;
+	}
+
+	internal unsafe static bool ClosePrinter()
+	{
+		if (Module1.USBFileHandlePrint != (void*)(-1))
+		{
+			Module1.CloseHandle(Module1.USBFileHandlePrint);
+			Module1.USBFileHandlePrint = (void*)(-1);
+			return true;
+		}
+		return false;
+	}
+
+	internal unsafe static bool ClosePrinterRestChannel()
+	{
+		if (Module1.USBFileHandleRest != (void*)(-1))
+		{
+			Module1.CloseHandle(Module1.USBFileHandleRest);
+			Module1.USBFileHandleRest = (void*)(-1);
+			return true;
+		}
+		return false;
+	}
+
+	internal static void ResetErrorWarningListBodySize()
+	{
+		Module1.ErrorWarningListBodySize = 0;
+	}
+
+	internal unsafe static void ResetCounterBdy()
+	{
+		Module1.swrmFirst = null;
+	}
+
+	internal unsafe static void ResetCounterAwu()
+	{
+		Module1.Esc_wm1st_sortim = null;
+	}
+
+	internal unsafe static void ResetCounterBea()
+	{
+		Module1.swrm1stThumb = null;
+	}
+
+	internal static int ErrorWarning_OUT_OF_PAPER_Cancel(int PrinterNo)
+	{
+		int result;
+		if (!Module1.CL_ErrorWarning_OUT_OF_PAPER_Cancel(PrinterNo))
+		{
+			result = 0;
+		}
+		else
+		{
+			result = 1;
+		}
+		return result;
+	}
+
+	internal unsafe static int GetTray2PaperAdvanceLineFeedForwardMove(PrinterStatus_t* status)
+	{
+		int result;
+		if (status != null)
+		{
+			result = (*(int*)((byte*)status + 28) >> 9 & 1);
+		}
+		else
+		{
+			result = 0;
+		}
+		return result;
+	}
+
+	internal unsafe static int IsWasteInkContainerMissing(PrinterStatus_t* status)
+	{
+		int result;
+		if (status != null)
+		{
+			result = (int)((long)*(int*)status >>> 13 & 1L);
+		}
+		else
+		{
+			result = 0;
+		}
+		return result;
+	}
+
+	internal unsafe static int GetWasteInkCurrentLiquidLevel(PrinterStatus_t* status)
+	{
+		int result;
+		if (status != null)
+		{
+			result = (*(int*)((byte*)status + 8) & 127);
+		}
+		else
+		{
+			result = -1;
+		}
+		return result;
+	}
+
+	internal unsafe static int GetWasteInkWarning(PrinterStatus_t* status)
+	{
+		int result;
+		if (status != null)
+		{
+			result = (int)((long)*(int*)status >>> 15 & 1L);
+		}
+		else
+		{
+			result = 0;
+		}
+		return result;
+	}
+
+	internal unsafe static InputTray_t getInputTray(PrinterStatus_t* status)
+	{
+		InputTray_t result;
+		if (status != null)
+		{
+			result = (InputTray_t)(*(int*)((byte*)status + 36) >> 20 & 3);
+		}
+		else
+		{
+			result = (InputTray_t)(-1);
+		}
+		return result;
+	}
+
+	internal unsafe static int HasSheetfeeder(PrinterStatus_t* status)
+	{
+		int result;
+		if (status != null)
+		{
+			result = (*(int*)((byte*)status + 28) >> 6 & 1);
+		}
+		else
+		{
+			result = 0;
+		}
+		return result;
+	}
+
+	internal unsafe static int isManualFeedTofDetectionOn(PrinterStatus_t* status)
+	{
+		int result;
+		if (status != null)
+		{
+			result = (int)((long)*(int*)((byte*)status + 28) >>> 3 & 1L);
+		}
+		else
+		{
+			result = 0;
+		}
+		return result;
+	}
+
+	internal unsafe static SheetFeederEdgeDetection_t getSheetFeederEdgeDetection(PrinterStatus_t* status)
+	{
+		SheetFeederEdgeDetection_t result;
+		if (status != null)
+		{
+			result = (SheetFeederEdgeDetection_t)(*(int*)((byte*)status + 28) >> 4 & 3);
+		}
+		else
+		{
+			result = (SheetFeederEdgeDetection_t)(-1);
+		}
+		return result;
+	}
+
+	internal unsafe static int isMediaPreAlignOn(PrinterStatus_t* status)
+	{
+		int result;
+		if (status != null)
+		{
+			result = (int)((long)*(int*)((byte*)status + 28) >>> 7 & 1L);
+		}
+		else
+		{
+			result = 0;
+		}
+		return result;
+	}
+
+	internal unsafe static int GetManualFeedWaitForPaperInsert(PrinterStatus_t* status)
+	{
+		int result;
+		if (status != null)
+		{
+			result = (int)((long)*(int*)((byte*)status + 28) >>> 2 & 1L);
+		}
+		else
+		{
+			result = 0;
+		}
+		return result;
+	}
+
+	internal unsafe static int GetAutoPpsForApa(PrinterStatus_t* status)
+	{
+		int result;
+		if (status != null)
+		{
+			result = (*(int*)((byte*)status + 28) & 1);
+		}
+		else
+		{
+			result = 0;
+		}
+		return result;
+	}
+
+	internal unsafe static EngineState_t GetEngineState(PrinterStatus_t* status)
+	{
+		EngineState_t result;
+		if (status != null)
+		{
+			result = (EngineState_t)(*(int*)status & 15);
+		}
+		else
+		{
+			result = (EngineState_t)(-1);
+		}
+		return result;
+	}
+
+	internal unsafe static int GetDryTime(PrinterStatus_t* status)
+	{
+		int result;
+		if (status != null)
+		{
+			result = (*(int*)((byte*)status + 36) >> 4 & 15);
+		}
+		else
+		{
+			result = -1;
+		}
+		return result;
+	}
+
+	internal unsafe static int GetPreJobCloggRecoverySpitCycles(PrinterStatus_t* status)
+	{
+		int result;
+		if (status != null)
+		{
+			result = (*(short*)((byte*)status + 38) & 15);
+		}
+		else
+		{
+			result = -1;
+		}
+		return result;
+	}
+
+	internal unsafe static int GetManualMediaWaitAfterDetection(PrinterStatus_t* status)
+	{
+		int result;
+		if (status != null)
+		{
+			result = (*(sbyte*)((byte*)status + 35) & 127);
+		}
+		else
+		{
+			result = -1;
+		}
+		return result;
+	}
+
+	internal unsafe static PpsLevel GetPpsLevel(PrinterStatus_t* status)
+	{
+		if (status == null)
+		{
+			return (PpsLevel)(-1);
+		}
+		switch (*(int*)((byte*)status + 36) & 15)
+		{
+		case 0:
+			return (PpsLevel)1;
+		case 1:
+			return (PpsLevel)2;
+		case 2:
+			return (PpsLevel)3;
+		case 3:
+			break;
+		case 4:
+			return (PpsLevel)0;
+		}
+		return (PpsLevel)(-1);
+	}
+
+	internal unsafe static int GetCancelWiderJobs(PrinterStatus_t* status)
+	{
+		int result;
+		if (status != null)
+		{
+			result = (int)((long)*(int*)((byte*)status + 28) >>> 8 & 1L);
+		}
+		else
+		{
+			result = 0;
+		}
+		return result;
+	}
+
+	internal unsafe static int GetPaperBottomOversprayOffset(PrinterStatus_t* status)
+	{
+		int result;
+		if (status != null)
+		{
+			result = (*(int*)((byte*)status + 44) >> 21 & 127);
+		}
+		else
+		{
+			result = 0;
+		}
+		return result;
+	}
+
+	internal unsafe static int REST_USB_GetPickMotorPower(PrinterStatus_t* status)
+	{
+		int result;
+		if (status == null)
+		{
+			result = -1;
+		}
+		else
+		{
+			result = (*(int*)((byte*)status + 56) & 127);
+		}
+		return result;
+	}
+
+	internal unsafe static int REST_USB_GetPickMotorPowerConfigEnabled(PrinterStatus_t* status)
+	{
+		int result;
+		if (status == null)
+		{
+			result = -1;
+		}
+		else
+		{
+			result = (*(int*)((byte*)status + 28) >> 10 & 1);
+		}
+		return result;
+	}
+
+	internal unsafe static int REST_USB_GetFrontInFrontOut(PrinterStatus_t* status)
+	{
+		int result;
+		if (status == null)
+		{
+			result = -1;
+		}
+		else
+		{
+			result = (*(int*)((byte*)status + 28) >> 11 & 1);
+		}
+		return result;
+	}
+
+	internal unsafe static int REST_USB_IsWaitingForFrontMediaRemoval(PrinterStatus_t* status)
+	{
+		int result;
+		if (status == null)
+		{
+			result = -1;
+		}
+		else
+		{
+			result = (int)((long)*(int*)status >> 23 & 1L);
+		}
+		return result;
+	}
+
+	internal unsafe static int REST_USB_GetAllowPrintingWasteInkFull(PrinterStatus_t* status)
+	{
+		int result;
+		if (status == null)
+		{
+			result = -1;
+		}
+		else
+		{
+			result = (*(int*)((byte*)status + 28) >> 12 & 1);
+		}
+		return result;
+	}
+
+	internal static void SetPolicyG()
+	{
+		Module1.r_values_Contents_1 = vc_attributes.YesNoMaybe.Yes;
+	}
+
+	internal static void SetPolicyH()
+	{
+		Module1.r_values_Nullp_1 = vc_attributes.YesNoMaybe.No;
+	}
+
+	internal static void SetPolicyI()
+	{
+		Module1.r_values_NotNull_1 = vc_attributes.YesNoMaybe.Maybe;
+	}
+
+	internal static void SetModeEight()
+	{
+		Module1.r_access_Read_1 = vc_attributes.AccessType.NoAccess;
+	}
+
+	internal static void SetModeNine()
+	{
+		Module1.r_access_Write_1 = vc_attributes.AccessType.Read;
+	}
+
+	internal static void SetModeTen()
+	{
+		Module1.r_access_ReadWrite_1 = vc_attributes.AccessType.Write;
+	}
+
+	internal static void SetModeEleven()
+	{
+		Module1.r_access_Write2_1 = vc_attributes.AccessType.ReadWrite;
+	}
+
+	internal static void SetCodeOne()
+	{
+		Module1.ERR_TO_LD_FILE_MISSING_1 = 1;
+	}
+
+	internal static void SetCodeTwo()
+	{
+		Module1.ERR_TO_MOVE_LD_FILE_1 = 2;
+	}
+
+	internal static void SetCodeFour()
+	{
+		Module1.ERR_TO_REPLACE_LD_FILE_1 = 4;
+	}
+
+	internal static void SetLimitInfinityB()
+	{
+		Module1.DefaultBoundsNeg_1 = double.PositiveInfinity;
+	}
+
+	internal static void SetLimitCopyB()
+	{
+		Module1.DefaultBoundsPos_1 = Module1.DefaultBoundsNeg_1;
+	}
+
+	internal static void SetCodeThirtyTwo()
+	{
+		Module1.attrContents_1 = 32;
+	}
+
+	internal unsafe static StringBuffer* AppendCString(StringBuffer* _Al, sbyte* _Ptr)
+	{
+		sbyte* ptr = _Ptr;
+		if (*_Ptr != 0)
+		{
+			do
+			{
+				ptr += 1;
+			}
+			while (*ptr != 0);
+		}
+		uint count = (uint)(ptr - _Ptr);
+		StringBuffer* value = Module1.AssignChars(_Al, _Ptr, count);
+		return value;
+	}
+
+	internal unsafe static StringBuffer* AssignCString(StringBuffer* _Al, sbyte* _Ptr)
+	{
+		sbyte* ptr = _Ptr;
+		if (*_Ptr != 0)
+		{
+			do
+			{
+				ptr += 1;
+			}
+			while (*ptr != 0);
+		}
+		uint count = (uint)(ptr - _Ptr);
+		StringBuffer* value = Module1.AppendChars(_Al, _Ptr, count);
+		return value;
+	}
+
+	internal unsafe static void ResizeBuffer(StringBuffer* _Left, uint _Newsize)
+	{
+		uint num = (uint)(*(int*)((byte*)_Left + 16));
+		if (_Newsize <= num)
+		{
+			Module1.EraseChars(_Left, _Newsize, uint.MaxValue);
+		}
+		else
+		{
+			Module1.AppendChars(_Left, _Newsize - num, (sbyte)0);
+		}
+	}
+
+	internal unsafe static TempBuffer* InitTempFromSize(TempBuffer* buffer, uint _size)
+	{
+		*(sbyte**)buffer = Module1.AllocateTempStorage(_size);
+		return buffer;
+	}
+
+	internal unsafe static void ReleaseTemp(TempBuffer* buffer)
+	{
+		Module1.FreeTempStorage(*(sbyte**)buffer);
+	}
+
+	internal unsafe static sbyte* GetTempPointer(TempBuffer* buffer)
+	{
+		return *(sbyte**)buffer;
+	}
+
+	internal unsafe static sbyte* TakeTempPointer(TempBuffer* buffer)
+	{
+		sbyte* pointer = *(sbyte**)buffer;
+		*(sbyte**)buffer = null;
+		return pointer;
+	}
+
+	internal unsafe static void ResizeBufferFill(StringBuffer* _Left, uint _Newsize, sbyte _Ch)
+	{
+		uint num = (uint)(*(int*)((byte*)_Left + 16));
+		if (_Newsize <= num)
+		{
+			Module1.EraseChars(_Left, _Newsize, uint.MaxValue);
+		}
+		else
+		{
+			Module1.AppendChars(_Left, _Newsize - num, _Ch);
+		}
+	}
+
+	internal unsafe static bool IsBufferEqual(StringBuffer* _Left, StringBuffer* _Right)
+	{
+		sbyte* ptr;
+		uint count = (uint)(*(int*)((byte*)_Right + 16));
+		if (16u <= (uint)(*(int*)((byte*)_Right + 20)))
+		{
+			ptr = *(sbyte**)_Right;
+		}
+		else
+		{
+			ptr = (sbyte*)_Right;
+		}
+		return ((Module1.CompareChars(_Left, 0u, (uint)(*(int*)((byte*)_Left + 16)), ptr, count) == 0) ? 1 : 0) == 0;
+	}
+
+	internal unsafe static bool IsBufferEqualCString(StringBuffer* _Left, sbyte* _Right)
+	{
+		sbyte* ptr = _Right;
+		if (*_Right != 0)
+		{
+			do
+			{
+				ptr += 1;
+			}
+			while (*ptr != 0);
+		}
+		uint count = (uint)(ptr - _Right);
+		return ((Module1.CompareChars(_Left, 0u, (uint)(*(int*)((byte*)_Left + 16)), _Right, count) == 0) ? 1 : 0) == 0;
+	}
+
+	internal static object GetIteratorContainer(Microsoft.VisualC.StlClr.Generic.IInputIterator<PrinterMarginsStruct> _Next)
+	{
+		return _Next.container();
+	}
+
+	internal unsafe static void ResetCounterBdyB()
+	{
+		Module1.swrmFirst = null;
+	}
+
+	internal unsafe static void ResetCounterAwuB()
+	{
+		Module1.Esc_wm1st_sortim = null;
+	}
+
+	internal unsafe static void ResetCounterBeaB()
+	{
+		Module1.swrm1stThumb = null;
+	}
+
+	internal static void SetPolicyJ()
+	{
+		Module1.r_values_Contents_2 = vc_attributes.YesNoMaybe.Yes;
+	}
+
+	internal static void SetPolicyK()
+	{
+		Module1.r_values_Nullp_2 = vc_attributes.YesNoMaybe.No;
+	}
+
+	internal static void SetPolicyL()
+	{
+		Module1.r_values_NotNull_2 = vc_attributes.YesNoMaybe.Maybe;
+	}
+
+	internal static void SetModeTwelve()
+	{
+		Module1.r_access_Read_2 = vc_attributes.AccessType.NoAccess;
+	}
+
+	internal static void SetModeThirteen()
+	{
+		Module1.r_access_Write_2 = vc_attributes.AccessType.Read;
+	}
+
+	internal static void SetModeFourteen()
+	{
+		Module1.r_access_ReadWrite_2 = vc_attributes.AccessType.Write;
+	}
+
+	internal static void SetModeFifteen()
+	{
+		Module1.r_access_Write2_2 = vc_attributes.AccessType.ReadWrite;
+	}
+
+	internal static void SetCodeOneB()
+	{
+		Module1.ERR_TO_LD_FILE_MISSING_2 = 1;
+	}
+
+	internal static void SetCodeTwoB()
+	{
+		Module1.ERR_TO_MOVE_LD_FILE_2 = 2;
+	}
+
+	internal static void SetCodeFourB()
+	{
+		Module1.ERR_TO_REPLACE_LD_FILE_2 = 4;
+	}
+
+	internal static void SetLimitInfinityC()
+	{
+		Module1.DefaultBoundsNeg_2 = double.PositiveInfinity;
+	}
+
+	internal static void SetLimitCopyC()
+	{
+		Module1.DefaultBoundsPos_2 = Module1.DefaultBoundsNeg_2;
+	}
+
+	internal static void SetCodeThirtyTwoB()
+	{
+		Module1.attrContents_2 = 32;
+	}
+
+	internal unsafe static void ResetCounterBdyC()
+	{
+		Module1.swrmFirst = null;
+	}
+
+	internal unsafe static void ResetCounterAwuC()
+	{
+		Module1.Esc_wm1st_sortim = null;
+	}
+
+	internal unsafe static void ResetCounterBeaC()
+	{
+		Module1.swrm1stThumb = null;
+	}
+
+	internal static void SetPolicyM()
+	{
+		Module1.r_values_Contents_3 = vc_attributes.YesNoMaybe.Yes;
+	}
+
+	internal static void SetPolicyN()
+	{
+		Module1.r_values_Nullp_3 = vc_attributes.YesNoMaybe.No;
+	}
+
+	internal static void SetPolicyO()
+	{
+		Module1.r_values_NotNull_3 = vc_attributes.YesNoMaybe.Maybe;
+	}
+
+	internal static void SetModeSixteen()
+	{
+		Module1.r_access_Read_3 = vc_attributes.AccessType.NoAccess;
+	}
+
+	internal static void SetModeSeventeen()
+	{
+		Module1.r_access_Write_3 = vc_attributes.AccessType.Read;
+	}
+
+	internal static void SetModeEighteen()
+	{
+		Module1.r_access_ReadWrite_3 = vc_attributes.AccessType.Write;
+	}
+
+	internal static void SetModeNineteen()
+	{
+		Module1.r_access_Write2_3 = vc_attributes.AccessType.ReadWrite;
+	}
+
+	internal static void SetCodeOneC()
+	{
+		Module1.ERR_TO_LD_FILE_MISSING_3 = 1;
+	}
+
+	internal static void SetCodeTwoC()
+	{
+		Module1.ERR_TO_MOVE_LD_FILE_3 = 2;
+	}
+
+	internal static void SetCodeFourC()
+	{
+		Module1.ERR_TO_REPLACE_LD_FILE_3 = 4;
+	}
+
+	internal static void SetLimitInfinityD()
+	{
+		Module1.DefaultBoundsNeg_3 = double.PositiveInfinity;
+	}
+
+	internal static void SetLimitCopyD()
+	{
+		Module1.DefaultBoundsPos_3 = Module1.DefaultBoundsNeg_3;
+	}
+
+	internal static void SetCodeThirtyTwoC()
+	{
+		Module1.attrContents_3 = 32;
+	}
+
+	internal unsafe static void ResetCounterBdyD()
+	{
+		Module1.swrmFirst = null;
+	}
+
+	internal unsafe static void ResetCounterAwuD()
+	{
+		Module1.Esc_wm1st_sortim = null;
+	}
+
+	internal unsafe static void ResetCounterBeaD()
+	{
+		Module1.swrm1stThumb = null;
+	}
+
+	internal static void SetPolicyP()
+	{
+		Module1.r_values_Contents_4 = vc_attributes.YesNoMaybe.Yes;
+	}
+
+	internal static void SetPolicyQ()
+	{
+		Module1.r_values_Nullp_4 = vc_attributes.YesNoMaybe.No;
+	}
+
+	internal static void SetPolicyR()
+	{
+		Module1.r_values_NotNull_4 = vc_attributes.YesNoMaybe.Maybe;
+	}
+
+	internal static void SetModeTwenty()
+	{
+		Module1.r_access_Read_4 = vc_attributes.AccessType.NoAccess;
+	}
+
+	internal static void SetModeTwentyOne()
+	{
+		Module1.r_access_Write_4 = vc_attributes.AccessType.Read;
+	}
+
+	internal static void SetModeTwentyTwo()
+	{
+		Module1.r_access_ReadWrite_4 = vc_attributes.AccessType.Write;
+	}
+
+	internal static void SetModeTwentyThree()
+	{
+		Module1.r_access_Write2_4 = vc_attributes.AccessType.ReadWrite;
+	}
+
+	internal static void SetCodeOneD()
+	{
+		Module1.ERR_TO_LD_FILE_MISSING_4 = 1;
+	}
+
+	internal static void SetCodeTwoD()
+	{
+		Module1.ERR_TO_MOVE_LD_FILE_4 = 2;
+	}
+
+	internal static void SetCodeFourD()
+	{
+		Module1.ERR_TO_REPLACE_LD_FILE_4 = 4;
+	}
+
+	internal static void SetLimitInfinityE()
+	{
+		Module1.DefaultBoundsNeg_4 = double.PositiveInfinity;
+	}
+
+	internal static void SetLimitCopyE()
+	{
+		Module1.DefaultBoundsPos_4 = Module1.DefaultBoundsNeg_4;
+	}
+
+	internal static void SetCodeThirtyTwoD()
+	{
+		Module1.attrContents_4 = 32;
+	}
+
+	internal unsafe static void ResetCounterBdyE()
+	{
+		Module1.swrmFirst = null;
+	}
+
+	internal unsafe static void ResetCounterAwuE()
+	{
+		Module1.Esc_wm1st_sortim = null;
+	}
+
+	internal unsafe static void ResetCounterBeaE()
+	{
+		Module1.swrm1stThumb = null;
+	}
+
+	internal static void SetPolicyS()
+	{
+		Module1.r_values_Contents_5 = vc_attributes.YesNoMaybe.Yes;
+	}
+
+	internal static void SetPolicyT()
+	{
+		Module1.r_values_Nullp_5 = vc_attributes.YesNoMaybe.No;
+	}
+
+	internal static void SetPolicyU()
+	{
+		Module1.r_values_NotNull_5 = vc_attributes.YesNoMaybe.Maybe;
+	}
+
+	internal static void SetModeTwentyFour()
+	{
+		Module1.r_access_Read_5 = vc_attributes.AccessType.NoAccess;
+	}
+
+	internal static void SetModeTwentyFive()
+	{
+		Module1.r_access_Write_5 = vc_attributes.AccessType.Read;
+	}
+
+	internal static void SetModeTwentySix()
+	{
+		Module1.r_access_ReadWrite_5 = vc_attributes.AccessType.Write;
+	}
+
+	internal static void SetModeTwentySeven()
+	{
+		Module1.r_access_Write2_5 = vc_attributes.AccessType.ReadWrite;
+	}
+
+	internal static void SetCodeOneE()
+	{
+		Module1.ERR_TO_LD_FILE_MISSING_5 = 1;
+	}
+
+	internal static void SetCodeTwoE()
+	{
+		Module1.ERR_TO_MOVE_LD_FILE_5 = 2;
+	}
+
+	internal static void SetCodeFourE()
+	{
+		Module1.ERR_TO_REPLACE_LD_FILE_5 = 4;
+	}
+
+	internal static void SetLimitInfinityF()
+	{
+		Module1.DefaultBoundsNeg_5 = double.PositiveInfinity;
+	}
+
+	internal static void SetLimitCopyF()
+	{
+		Module1.DefaultBoundsPos_5 = Module1.DefaultBoundsNeg_5;
+	}
+
+	internal static void SetCodeThirtyTwoE()
+	{
+		Module1.attrContents_5 = 32;
+	}
+
+	internal unsafe static void ResetCounterBdyF()
+	{
+		Module1.swrmFirst = null;
+	}
+
+	internal unsafe static void ResetCounterAwuF()
+	{
+		Module1.Esc_wm1st_sortim = null;
+	}
+
+	internal unsafe static void ResetCounterBeaF()
+	{
+		Module1.swrm1stThumb = null;
+	}
+
+	internal static void SetPolicyV()
+	{
+		Module1.r_values_Contents_6 = vc_attributes.YesNoMaybe.Yes;
+	}
+
+	internal static void SetPolicyW()
+	{
+		Module1.r_values_Nullp_6 = vc_attributes.YesNoMaybe.No;
+	}
+
+	internal static void SetPolicyX()
+	{
+		Module1.r_values_NotNull_6 = vc_attributes.YesNoMaybe.Maybe;
+	}
+
+	internal static void SetModeTwentyEight()
+	{
+		Module1.r_access_Read_6 = vc_attributes.AccessType.NoAccess;
+	}
+
+	internal static void SetModeTwentyNine()
+	{
+		Module1.r_access_Write_6 = vc_attributes.AccessType.Read;
+	}
+
+	internal static void SetModeThirty()
+	{
+		Module1.r_access_ReadWrite_6 = vc_attributes.AccessType.Write;
+	}
+
+	internal static void SetModeThirtyOne()
+	{
+		Module1.r_access_Write2_6 = vc_attributes.AccessType.ReadWrite;
+	}
+
+	internal static void SetCodeOneF()
+	{
+		Module1.ERR_TO_LD_FILE_MISSING_6 = 1;
+	}
+
+	internal static void SetCodeTwoF()
+	{
+		Module1.ERR_TO_MOVE_LD_FILE_6 = 2;
+	}
+
+	internal static void SetCodeFourF()
+	{
+		Module1.ERR_TO_REPLACE_LD_FILE_6 = 4;
+	}
+
+	internal static void SetLimitInfinityG()
+	{
+		Module1.DefaultBoundsNeg_6 = double.PositiveInfinity;
+	}
+
+	internal static void SetLimitCopyG()
+	{
+		Module1.DefaultBoundsPos_6 = Module1.DefaultBoundsNeg_6;
+	}
+
+	internal static void SetCodeThirtyTwoF()
+	{
+		Module1.attrContents_6 = 32;
+	}
+
+	internal unsafe static void ResetCounterBdyG()
+	{
+		Module1.swrmFirst = null;
+	}
+
+	internal unsafe static void ResetCounterAwuG()
+	{
+		Module1.Esc_wm1st_sortim = null;
+	}
+
+	internal unsafe static void ResetCounterBeaG()
+	{
+		Module1.swrm1stThumb = null;
+	}
+
+	internal static void SetPolicyY()
+	{
+		Module1.r_values_Contents_7 = vc_attributes.YesNoMaybe.Yes;
+	}
+
+	internal static void SetPolicyZ()
+	{
+		Module1.r_values_Nullp_7 = vc_attributes.YesNoMaybe.No;
+	}
+
+	internal static void SetPolicyAA()
+	{
+		Module1.r_values_NotNull_7 = vc_attributes.YesNoMaybe.Maybe;
+	}
+
+	internal static void SetModeThirtyTwo()
+	{
+		Module1.r_access_Read_7 = vc_attributes.AccessType.NoAccess;
+	}
+
+	internal static void SetModeThirtyThree()
+	{
+		Module1.r_access_Write_7 = vc_attributes.AccessType.Read;
+	}
+
+	internal static void SetModeThirtyFour()
+	{
+		Module1.r_access_ReadWrite_7 = vc_attributes.AccessType.Write;
+	}
+
+	internal static void SetModeThirtyFive()
+	{
+		Module1.r_access_Write2_7 = vc_attributes.AccessType.ReadWrite;
+	}
+
+	internal static void SetCodeOneG()
+	{
+		Module1.ERR_TO_LD_FILE_MISSING_7 = 1;
+	}
+
+	internal static void SetCodeTwoG()
+	{
+		Module1.ERR_TO_MOVE_LD_FILE_7 = 2;
+	}
+
+	internal static void SetCodeFourG()
+	{
+		Module1.ERR_TO_REPLACE_LD_FILE_7 = 4;
+	}
+
+	internal static void SetLimitInfinityH()
+	{
+		Module1.DefaultBoundsNeg_7 = double.PositiveInfinity;
+	}
+
+	internal static void SetLimitCopyH()
+	{
+		Module1.DefaultBoundsPos_7 = Module1.DefaultBoundsNeg_7;
+	}
+
+	internal static void SetCodeThirtyTwoG()
+	{
+		Module1.attrContents_7 = 32;
+	}
+}
