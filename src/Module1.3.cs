@@ -63,15 +63,15 @@ internal partial class Module1
 
     internal static unsafe void ResetBdyToZero()
     {
-        bdy = 0;
+        bdy = null;
     }
     internal static unsafe void ResetAwuToZero()
     {
-        awu = 0;
+        awu = null;
     }
     internal static unsafe void ResetBeaToZero()
     {
-        bea = 0;
+        bea = null;
     }
     internal static void AssignChvYesNoMaybe()
     {
@@ -127,15 +127,15 @@ internal partial class Module1
     }
     internal static unsafe void ResetBdyToZero2()
     {
-        bdy = 0;
+        bdy = null;
     }
     internal static unsafe void ResetAwuToZero2()
     {
-        awu = 0;
+        awu = null;
     }
     internal static unsafe void ResetBeaToZero2()
     {
-        bea = 0;
+        bea = null;
     }
     internal static void AssignCivYesNoMaybe()
     {
@@ -191,15 +191,15 @@ internal partial class Module1
     }
     internal static unsafe void ResetBdyToZero3()
     {
-        bdy = 0;
+        bdy = null;
     }
     internal static unsafe void ResetAwuToZero3()
     {
-        awu = 0;
+        awu = null;
     }
     internal static unsafe void ResetBeaToZero3()
     {
-        bea = 0;
+        bea = null;
     }
     internal static void AssignCjvYesNoMaybe()
     {
@@ -255,15 +255,15 @@ internal partial class Module1
     }
     internal static unsafe void ResetBdyToZero4()
     {
-        bdy = 0;
+        bdy = null;
     }
     internal static unsafe void ResetAwuToZero4()
     {
-        awu = 0;
+        awu = null;
     }
     internal static unsafe void ResetBeaToZero4()
     {
-        bea = 0;
+        bea = null;
     }
     internal static void AssignCkvYesNoMaybe()
     {
@@ -319,15 +319,15 @@ internal partial class Module1
     }
     internal static unsafe void ResetBdyToZero5()
     {
-        bdy = 0;
+        bdy = null;
     }
     internal static unsafe void ResetAwuToZero5()
     {
-        awu = 0;
+        awu = null;
     }
     internal static unsafe void ResetBeaToZero5()
     {
-        bea = 0;
+        bea = null;
     }
     internal static void AssignCoxOne()
     {
@@ -974,15 +974,15 @@ internal partial class Module1
     }
     internal static unsafe void ResetBdyToZero6()
     {
-        bdy = 0;
+        bdy = null;
     }
     internal static unsafe void ResetAwuToZero6()
     {
-        awu = 0;
+        awu = null;
     }
     internal static unsafe void ResetBeaToZero6()
     {
-        bea = 0;
+        bea = null;
     }
     internal static unsafe std.jg* ReturnJgSelf(std.jg* _Arg)
     {
@@ -990,15 +990,15 @@ internal partial class Module1
     }
     internal static unsafe void ResetCrsToZero()
     {
-        crs = 0;
+        crs = null;
     }
     internal static unsafe void ResetCsaToZero()
     {
-        csa = 0;
+        csa = null;
     }
     internal static unsafe void ResetCqyToZero()
     {
-        cqy = 0;
+        cqy = null;
     }
     internal static unsafe sbyte* CopyStringToRolledBuffer(sbyte* _Ptr, sbyte* last, _Cvtvec* cvtvec)
     {
@@ -1083,15 +1083,15 @@ internal partial class Module1
     }
     internal static unsafe void ResetBdyToZero7()
     {
-        bdy = 0;
+        bdy = null;
     }
     internal static unsafe void ResetAwuToZero7()
     {
-        awu = 0;
+        awu = null;
     }
     internal static unsafe void ResetBeaToZero7()
     {
-        bea = 0;
+        bea = null;
     }
     internal static void AssignCueYesNoMaybe()
     {
@@ -1147,15 +1147,15 @@ internal partial class Module1
     }
     internal static unsafe void ResetBdyToZero8()
     {
-        bdy = 0;
+        bdy = null;
     }
     internal static unsafe void ResetAwuToZero8()
     {
-        awu = 0;
+        awu = null;
     }
     internal static unsafe void ResetBeaToZero8()
     {
-        bea = 0;
+        bea = null;
     }
     internal static void AssignCvuYesNoMaybe()
     {

@@ -20,7 +20,7 @@ using System.Security;
 /// code and one set of flags at a time. Two threads working at once, such as a search running while
 /// status is being read, share and overwrite the same fields.
 /// </summary>
-internal class Module1
+internal partial class Module1
 {
     /// <summary>
     /// FixedAddressValueType fixes the address of a static value-type field for its whole lifetime,
@@ -4909,7 +4909,7 @@ internal class Module1
     /// "VID_" does not match "vid_". A match returns a pointer into p0, otherwise null.
     /// </summary>
     [DllImport("MSVCR100.dll", SetLastError = true, EntryPoint = "wcsstr", CallingConvention = CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern char* FindWideSubstring(char* p0, char* p1);
+    internal unsafe static extern char* SearchWideString(char* p0, char* p1);
 
     /// <summary>
     /// Frees a list from SetupDiGetClassDevsW, after which interface data enumerated from it is no
