@@ -9,7 +9,7 @@ using System.Windows.Forms;
 internal partial class Module1
 {
     [STAThread]
-    internal static int Main(string[] args)
+    internal static unsafe int Main(string[] args)
     {
 
         Globals.ToolboxRunning = new Semaphore(1, 1, "ZENDANEX IDP2100 Series Toolbox");

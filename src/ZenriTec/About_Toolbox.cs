@@ -38,6 +38,12 @@ namespace ZenriTec
             buttonZENDANEX.Visible = true;
         }
 
+        private void linkLabelSupport_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            linkLabelSupport.LinkVisited = true;
+            System.Diagnostics.Process.Start("mailto:" + linkLabelSupport.Text);
+        }
+
         private void About_Toolbox_FormClosing(object sender, FormClosingEventArgs e)
         {
             if(e.CloseReason == CloseReason.UserClosing)

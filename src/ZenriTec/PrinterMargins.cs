@@ -391,7 +391,7 @@ namespace ZenriTec
 						if (checkedListBoxMargins.GetItemChecked(i))
 						{
 							var position = Globals.PrinterMarginsListLocal.begin();
-							position.move(i);
+							position.Move(i);
 							Globals.PrinterMarginsListLocal.erase(position);
 						}
 					}

@@ -35,6 +35,7 @@ using System.Runtime.InteropServices;
 [StructLayout(LayoutKind.Sequential, Size = 128)] internal struct kd_Storage { }
 [StructLayout(LayoutKind.Sequential, Size = 128)] internal struct agp { }
 [StructLayout(LayoutKind.Sequential, Size = 128)] internal struct _Cvtvec { }
+[StructLayout(LayoutKind.Sequential, Size = 128)] internal struct _Ctypevec { }
 [StructLayout(LayoutKind.Sequential, Size = 128)] internal struct FrameInfo { }
 [StructLayout(LayoutKind.Sequential, Size = 128)] internal struct yi { }
 [StructLayout(LayoutKind.Sequential, Size = 128)] internal struct xx { }
