@@ -4,20 +4,23 @@ using System.Threading;
 using ZenriTec;
 
 /// <summary>
-/// Sets the program up as Module1.Main does. initGlobals names the resources after the entry
-/// assembly, which under the test runner is the runner, so the tables are named after the
-/// toolbox's own assembly here.
+/// Sets the program up as Module1.Main and initGlobals do. initGlobals names the resources after
+/// the entry assembly, which the test runner does not have, so here they are named after the
+/// toolbox's own assembly.
 /// </summary>
 internal static class ToolboxUnderTest
 {
     internal static Form1 CreateMainForm()
     {
-        Module1.initGlobals();
+        Module1.CarriageSpeedLimit = -1;
         Assembly toolbox = typeof(Form1).Assembly;
         string[] tables = { "EN", "DE", "FR", "ES" };
+        Globals.LangRes = new ResourceManager[4];
         for (int i = 0; i < 4; i++)
             Globals.LangRes[i] = new ResourceManager("Toolbox." + tables[i], toolbox);
         Globals.iconRes = new ResourceManager("Toolbox.ICON", toolbox);
+        Globals.PrinterMarginsListLocal = new cliext.rw();
+        Globals.PrinterMarginsListServer = new cliext.rw();
         Globals.ToolboxRunning = new Semaphore(0, 1);
         Form1 form = new Form1();
         Globals.usbPrinterNumChanged = new USB_SelectedPrinterNoChanged(form.selectedUsbPrinterChanged);
