@@ -144,7 +144,7 @@ internal static class a
     [StructLayout(LayoutKind.Sequential, Size = 64)] internal struct kv { }
     [StructLayout(LayoutKind.Sequential, Size = 4096)] internal struct kz { }
     [StructLayout(LayoutKind.Sequential, Size = 64)] internal struct lc { }
-    [StructLayout(LayoutKind.Sequential, Size = 256)] internal struct lk { }
+    [StructLayout(LayoutKind.Sequential, Size = 4096)] internal struct lk { }
     [StructLayout(LayoutKind.Sequential, Size = 64)] internal struct lp { }
     [StructLayout(LayoutKind.Sequential, Size = 64)] internal struct lq { }
     [StructLayout(LayoutKind.Sequential, Size = 64)] internal struct lv { }
@@ -169,7 +169,7 @@ internal static class a
     [StructLayout(LayoutKind.Sequential, Size = 64)] internal struct pz { }
     [StructLayout(LayoutKind.Sequential, Size = 4096)] internal struct qa { }
     [StructLayout(LayoutKind.Sequential, Size = 256)] internal struct qd { }
-    [StructLayout(LayoutKind.Sequential, Size = 4096)] internal struct qe { }
+    [StructLayout(LayoutKind.Sequential, Size = 8192)] internal struct qe { }
     [StructLayout(LayoutKind.Sequential, Size = 256)] internal struct qf { }
     [StructLayout(LayoutKind.Sequential, Size = 256)] internal struct qg { }
     [StructLayout(LayoutKind.Sequential, Size = 4096)] internal struct qi { }
@@ -179,8 +179,8 @@ internal static class a
     [StructLayout(LayoutKind.Sequential, Size = 1024)] internal struct qm { }
     [StructLayout(LayoutKind.Sequential, Size = 64)] internal struct qn { }
     [StructLayout(LayoutKind.Sequential, Size = 256)] internal struct qo { }
-    [StructLayout(LayoutKind.Sequential, Size = 4096)] internal struct qq { }
+    [StructLayout(LayoutKind.Sequential, Size = 8192)] internal struct qq { }
     [StructLayout(LayoutKind.Sequential, Size = 4096)] internal struct qr { }
     [StructLayout(LayoutKind.Sequential, Size = 1024)] internal struct qs { }
-    [StructLayout(LayoutKind.Sequential, Size = 256)] internal struct qt { }
+    [StructLayout(LayoutKind.Sequential, Size = 1024)] internal struct qt { }
 }

@@ -148,13 +148,14 @@ internal static class Program
         }
     }
 
-    // The USB print channel: raw data until the sender closes.
+    // The USB print channel: raw data until the sender closes; a connection that only read the
+    // device ID sends nothing and is no job.
     static void PrintChannel(Socket s, string via)
     {
         var buffer = new byte[65536];
         long n = 0;
         for (int got; (got = s.Receive(buffer)) > 0;) n += got;
-        lock (Status) Say(via + " print " + Printed(n));
+        if (n > 0) lock (Status) Say(via + " print " + Printed(n));
     }
 
     static string Printed(long n)
