@@ -41,7 +41,15 @@ namespace ZenriTec
         private void linkLabelSupport_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             linkLabelSupport.LinkVisited = true;
-            System.Diagnostics.Process.Start("mailto:" + linkLabelSupport.Text);
+            try
+            {
+                System.Diagnostics.Process.Start("mailto:" + linkLabelSupport.Text);
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                // Mono's shell execute opens no links: the desktop's opener takes it there.
+                System.Diagnostics.Process.Start("xdg-open", "mailto:" + linkLabelSupport.Text);
+            }
         }
 
         private void About_Toolbox_FormClosing(object sender, FormClosingEventArgs e)

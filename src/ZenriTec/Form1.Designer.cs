@@ -590,7 +590,7 @@ namespace ZenriTec
             this.backgroundWorkerShowToolbox.WorkerReportsProgress = true;
             this.backgroundWorkerShowToolbox.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorkerShowToolbox_DoWork);
             this.backgroundWorkerShowToolbox.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.backgroundWorkerShowToolbox_ProgressChanged);
-            this.ClientSize = new System.Drawing.Size(640, 420);
+            this.ClientSize = new System.Drawing.Size(800, 420);
             this.Controls.Add(this.tableLayoutPanel1);
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
