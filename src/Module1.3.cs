@@ -34,6 +34,7 @@ internal partial class Module1
 
             // Create the main window and run it
             initGlobals();
+            loadPrinterMargins();
             if (csl >= 0) {
                 CarriageSpeedLimit = (int)csl;
             }
