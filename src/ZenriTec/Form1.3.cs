@@ -106,10 +106,22 @@ namespace ZenriTec
 
     private void InitBackgroundTasks()
     {
+      new System.Threading.Thread(() =>
+      {
+        while (!this._printerStatusStop && !this.IsDisposed)
+        {
+          this.ReadPrinterStatus();
+          System.Threading.Thread.Sleep(1000);
+        }
+      }) { IsBackground = true, Name = "printer status" }.Start();
+      this.timer1.Start();
     }
 
     private void timer1_Tick(object sender, EventArgs e)
     {
+      PrinterStatusRead read = System.Threading.Interlocked.Exchange(ref this.lastStatusRead, null);
+      if (read != null)
+        this.ShowPrinterStatus(read);
     }
 
     private void lightToolStripMenuItem_Click(object sender, EventArgs e)
