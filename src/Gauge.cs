@@ -106,6 +106,8 @@ public class Gauge : System.Windows.Forms.ProgressBar
             size = this.Height;
         }
 
+        // Mono's ProgressBar has drawn its own bar before this; the dial starts on a clean face.
+        e.Graphics.Clear(this.BackColor);
         e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
 
         SolidBrush br = new SolidBrush(this.GaugeColor);

@@ -537,7 +537,7 @@ namespace ZenriTec
             this.aboutPrinterToolStripMenuItem.Click += new System.EventHandler(this.aboutPrinterToolStripMenuItem_Click);
             // ink dials, waste ink bar, printer and state texts, error texts and buttons
             this.tableLayoutPanel1.ColumnCount = 4;
-            this.tableLayoutPanel1.RowCount = 6;
+            this.tableLayoutPanel1.RowCount = 7;
             for (int i = 0; i < 4; i++)
                 this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25F));
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -580,9 +580,9 @@ namespace ZenriTec
             this.buttonCancel.Click += new System.EventHandler(this.buttonCancel_Click);
             this.buttonSettings.Visible = false;
             this.buttonSettings.Click += new System.EventHandler(this.buttonSettings_Click);
-            this.tableLayoutPanel1.Controls.Add(this.buttonOK, 2, 5);
-            this.tableLayoutPanel1.Controls.Add(this.buttonCancel, 3, 5);
-            this.tableLayoutPanel1.Controls.Add(this.buttonSettings, 0, 5);
+            this.tableLayoutPanel1.Controls.Add(this.buttonOK, 2, 6);
+            this.tableLayoutPanel1.Controls.Add(this.buttonCancel, 3, 6);
+            this.tableLayoutPanel1.Controls.Add(this.buttonSettings, 0, 6);
             this.notifyIcon1.Visible = true;
             this.notifyIcon1.Click += new System.EventHandler(this.notifyIcon1_Click);
             this.timer1.Interval = 1000;

@@ -203,7 +203,7 @@ internal static class Program
             case "GET /status": return (byte[])Status.Clone();
             case "GET /errors": return Text(string.Join("\n", Errors));
             case "POST /errors/confirm": Errors.Clear(); return Text("");
-            case "POST /align":
+            case "POST /align": Errors.Remove("PRINTHEAD_NOT_ALIGNED"); return Text("");
             case "POST /print":
             case "POST /cancel-job":
             case "POST /exit-wait-for-media":
