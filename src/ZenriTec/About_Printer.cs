@@ -11,6 +11,15 @@ namespace ZenriTec
             Icon = (System.Drawing.Icon)Globals.iconRes.GetObject("ZENDANEX");
         }
 
+        internal void ShowPrinterInfo(string info)
+        {
+            Text = Globals.LangRes[Module1.SelectedLanguage].GetString("MENU_ABOUT_PRINTER").TrimEnd('.');
+            buttonSave.Text = Globals.LangRes[Module1.SelectedLanguage].GetString("ABOUT_PRINTER_SAVE");
+            richTextBox1.Text = info;
+            Show();
+            Activate();
+        }
+
         private void About_Printer_Load(object sender, EventArgs e)
         {
             this.FormClosing += About_Printer_FormClosing;

@@ -31,6 +31,7 @@ namespace ZenriTec
         public Form1()
         {
             InitializeComponent();
+            Application.AddMessageFilter(this);
             this.Icon = (Icon)Globals.iconRes.GetObject("ZENDANEX");
             notifyIcon1.Icon = this.Icon;
             notifyIcon1.Text = this.Text;
@@ -127,6 +128,8 @@ namespace ZenriTec
                 USBPrinter = PrinterNo;
                 activeConnection = connection.connection_t.USB;
             }
+            if (Module1.CarriageSpeedLimit >= 0)
+                SetCarriageSpeedLimit(Module1.CarriageSpeedLimit);
         }
 
         public unsafe void selectedNETPrinterChanged(sbyte* PrinterIP)
@@ -136,6 +139,8 @@ namespace ZenriTec
                 USBPrinter = -1;
                 activeConnection = connection.connection_t.NETWORK;
             }
+            if (Module1.CarriageSpeedLimit >= 0)
+                SetCarriageSpeedLimit(Module1.CarriageSpeedLimit);
         }
     }
 }
