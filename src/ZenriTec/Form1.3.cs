@@ -509,9 +509,9 @@ namespace ZenriTec
       else
       {
         this.ShowInTaskbar = true;
+        this.WindowState = FormWindowState.Normal;
         this.Show();
         this.Activate();
-        this.WindowState = FormWindowState.Normal;
       }
     }
 
@@ -524,9 +524,9 @@ namespace ZenriTec
       else
       {
         this.ShowInTaskbar = true;
+        this.WindowState = FormWindowState.Normal;
         this.Show();
         this.Activate();
-        this.WindowState = FormWindowState.Normal;
       }
     }
 

@@ -97,7 +97,7 @@ namespace ZenriTec
                 mInkWidget.UpdateWasteInk(wasteInk);
                 mInkWidget.UpdateLabel(state);
             }
-            if (read.margins && (read.left != shownLeftMargin || read.top != shownTopMargin))
+            if (read.margins && (read.left != shownLeftMargin || read.top != shownTopMargin || Module1.needToUpdatePrinterMarginsForm))
             {
                 shownLeftMargin = read.left;
                 shownTopMargin = read.top;
