@@ -45,7 +45,7 @@ public unsafe class CommandTests
     }
 
     /// <summary>Answers each message box that action opens with answer; their texts.</summary>
-    static List<string> Answering(DialogResult answer, Action action)
+    internal static List<string> Answering(DialogResult answer, Action action)
     {
         var texts = new List<string>();
         var answered = new HashSet<Form>();

@@ -29,6 +29,27 @@ public class LanguageAndAboutTests
     }
 
     [Fact]
+    public void EveryTopMenuFitsTheWindowInEachLanguage()
+    {
+        using (Form1 form = ToolboxUnderTest.CreateMainForm())
+        {
+            form.Show();
+            MenuStrip menu = ToolboxUnderTest.Field<MenuStrip>(form, "menuStrip1");
+            foreach (string item in new[] { "ToolStripMenuItemLANG_EN", "ToolStripMenuItemLANG_DE", "ToolStripMenuItemLANG_FR", "ToolStripMenuItemLANG_ES" })
+            {
+                ToolboxUnderTest.Field<ToolStripMenuItem>(form, item).PerformClick();
+                menu.PerformLayout();
+                foreach (ToolStripItem top in menu.Items)
+                {
+                    Assert.Equal(ToolStripItemPlacement.Main, top.Placement);
+                    Assert.True(top.Bounds.Right <= menu.ClientSize.Width, top.Text);
+                }
+            }
+            ToolboxUnderTest.Field<ToolStripMenuItem>(form, "ToolStripMenuItemLANG_EN").PerformClick();
+        }
+    }
+
+    [Fact]
     public void AboutToolboxOpensWithItsTexts()
     {
         using (Form1 form = ToolboxUnderTest.CreateMainForm())

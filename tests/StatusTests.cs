@@ -37,6 +37,15 @@ public unsafe class StatusTests
         typeof(Form1).GetMethod("timer1_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
     }
 
+    /// <summary>Raises entry in the stand-in; one step later the window shows it as the special case.</summary>
+    static void Raise(Form1 form, string entry, SpecialError_t special)
+    {
+        NetworkTests.Control("raise", entry);
+        Step(form);
+        Assert.Equal(special, Field<SpecialError_t>(form, "specialError"));
+        Assert.Equal(Texts.GetString(entry), Field<Label>(form, "labelErrorHeader").Text);
+    }
+
     static T Field<T>(object owner, string name) => ToolboxUnderTest.Field<T>(owner, name);
 
     /// <summary>The last request the stand-in logged that was neither a read (the status loop's) nor a control one.</summary>
@@ -112,6 +121,28 @@ public unsafe class StatusTests
     }
 
     [Fact]
+    public void AMenuBoxKeepsWhatIsTypedAndFollowsThePrinterOnceTakenWithEnter()
+    {
+        using (Form1 form = WatchStandIn("waste=20&state=0"))
+        {
+            ToolStripTextBox box = Field<ToolStripTextBox>(form, "toolStripTextBoxMANUAL_MEDIA_WAIT_AFTER_DETECTION");
+            Field<ToolStripMenuItem>(form, "ToolStripMenuItem_Configuration").ShowDropDown();
+            Field<ToolStripMenuItem>(form, "ToolStripMenuItem_MANUAL_MEDIA_WAIT_AFTER_DETECTION").ShowDropDown();
+            box.Focus();
+            box.Text = "45";
+            Step(form);
+            Assert.Equal("45", box.Text);
+
+            Message enter = Message.Create(box.TextBox.Handle, 0x100, (IntPtr)(int)Keys.Return, IntPtr.Zero); // WM_KEYDOWN
+            Assert.True(form.PreFilterMessage(ref enter));
+            Assert.Equal("NET POST /settings manualMediaWait=45", LastCommand());
+            Module1.REST_NET_setManualMediaWaitAfterDetection(33);
+            Step(form);
+            Assert.Equal("33", box.Text);
+        }
+    }
+
+    [Fact]
     public void ARaisedErrorShowsWithOkAndCancelAndOkConfirmsIt()
     {
         using (Form1 form = WatchStandIn("waste=20&state=1"))
@@ -148,10 +179,7 @@ public unsafe class StatusTests
     {
         using (Form1 form = WatchStandIn("waste=20&state=0"))
         {
-            NetworkTests.Control("raise", "PRINTHEAD_NOT_ALIGNED");
-            Step(form);
-            Assert.Equal(SpecialError_t.SPECIAL_ERROR_ALIGN_HEAD, Field<SpecialError_t>(form, "specialError"));
-            Assert.Equal(Texts.GetString("PRINTHEAD_NOT_ALIGNED"), Field<Label>(form, "labelErrorHeader").Text);
+            Raise(form, "PRINTHEAD_NOT_ALIGNED", SpecialError_t.SPECIAL_ERROR_ALIGN_HEAD);
             Field<Button>(form, "buttonOK").PerformClick();
             Assert.Equal("NET POST /align", LastCommand());
 
@@ -159,6 +187,20 @@ public unsafe class StatusTests
             Step(form);
             Assert.Equal("", Field<Label>(form, "labelErrorHeader").Text);
             Assert.Equal(SpecialError_t.SPECIAL_ERROR_NONE, Field<SpecialError_t>(form, "specialError"));
+            Module1.REST_NET_ConfirmErrorWarning();
+        }
+    }
+
+    [Fact]
+    public void CancelOnAWiderJobWhileWaitingForMediaEndsTheWaitLoop()
+    {
+        using (Form1 form = WatchStandIn("waste=20&state=0&engine=2"))
+        {
+            Raise(form, "JOB_CANCELLED_WIDER", SpecialError_t.SPECIAL_ERROR_JOB_CANCELLED_WIDER);
+            Field<Button>(form, "buttonCancel").PerformClick();
+            Assert.Equal("NET POST /exit-wait-for-media", LastCommand());
+            Step(form);
+            Assert.Equal(EngineState_t.ENGINE_STATE_IDLE, Field<EngineState_t>(form, "currentEngineState"));
             Module1.REST_NET_ConfirmErrorWarning();
         }
     }

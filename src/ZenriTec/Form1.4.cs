@@ -20,6 +20,7 @@ namespace ZenriTec
         private bool HideWasteInkWarning;
         private bool HideWiderJobCancelled;
         private bool showBallonTips;
+        private bool startHidden;
 
         private CurrentMargins mCurrentMargins;
         private PrinterMargins mPrinterMarginsAdmin;
@@ -50,11 +51,27 @@ namespace ZenriTec
             {
                 this.WindowState = FormWindowState.Minimized;
                 this.ShowInTaskbar = false;
+                startHidden = true;
             }
             this.Shown += (s, e) => ShowInkLevelsOnDesktop(ReadSetting("ShowInkLevelsOnDesktop", 0) != 0);
 
             InitBackgroundTasks();
             backgroundWorkerShowToolbox.RunWorkerAsync();
+        }
+
+        /// <summary>
+        /// Started minimized to the tray, the first Show (Application.Run's) leaves the window hidden,
+        /// as Form1_SizeChanged hides a minimized one; the tray icon click shows it.
+        /// </summary>
+        protected override void SetVisibleCore(bool value)
+        {
+            if (value && startHidden)
+            {
+                startHidden = false;
+                value = false;
+                ShowInkLevelsOnDesktop(ReadSetting("ShowInkLevelsOnDesktop", 0) != 0);
+            }
+            base.SetVisibleCore(value);
         }
 
         private static int ReadSetting(string name, int defaultValue)

@@ -157,10 +157,13 @@ namespace ZenriTec
             box.SelectedIndexChanged += changed;
         }
 
-        /// <summary>Shows the printer's value unless the user is typing one.</summary>
+        /// <summary>
+        /// Shows the printer's value unless the user is typing one: in the box while its menu is open
+        /// (under Mono the box keeps the focus once the menu is closed).
+        /// </summary>
         private static void ShowValue(ToolStripTextBox box, int value)
         {
-            if (!box.Focused && box.Text != value.ToString())
+            if (!(box.Focused && box.Owner.Visible) && box.Text != value.ToString())
                 box.Text = value.ToString();
         }
 

@@ -146,8 +146,26 @@ namespace ZenriTec
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)
+            {
                 components.Dispose();
+                foreach (ToolStripItem item in menuStrip1.Items)
+                    DisposeDropDownItems(item);
+            }
             base.Dispose(disposing);
+        }
+
+        /// <summary>
+        /// Mono disposes a menu's top items only: left to their finalizers, the boxes in the
+        /// drop-downs would reach X after the program's end.
+        /// </summary>
+        private static void DisposeDropDownItems(ToolStripItem item)
+        {
+            if (item is ToolStripDropDownItem dropDownItem && dropDownItem.HasDropDownItems)
+                foreach (ToolStripItem child in new System.Collections.ArrayList(dropDownItem.DropDownItems))
+                {
+                    DisposeDropDownItems(child);
+                    child.Dispose();
+                }
         }
 
         private void InitializeComponent()
@@ -287,7 +305,8 @@ namespace ZenriTec
             this.buttonOK = new System.Windows.Forms.Button();
             this.buttonCancel = new System.Windows.Forms.Button();
             this.buttonSettings = new System.Windows.Forms.Button();
-            this.notifyIcon1 = new System.Windows.Forms.NotifyIcon(this.components);
+            this.notifyIcon1 = new System.Windows.Forms.NotifyIcon();
+            this.components.Add(this.notifyIcon1); // Mono's NotifyIcon(IContainer) leaves it out: Dispose takes the tray icon away
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.backgroundWorkerShowToolbox = new System.ComponentModel.BackgroundWorker();
             this.menuStrip1.SuspendLayout();
@@ -590,7 +609,7 @@ namespace ZenriTec
             this.backgroundWorkerShowToolbox.WorkerReportsProgress = true;
             this.backgroundWorkerShowToolbox.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorkerShowToolbox_DoWork);
             this.backgroundWorkerShowToolbox.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.backgroundWorkerShowToolbox_ProgressChanged);
-            this.ClientSize = new System.Drawing.Size(800, 420);
+            this.ClientSize = new System.Drawing.Size(960, 420);
             this.Controls.Add(this.tableLayoutPanel1);
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;

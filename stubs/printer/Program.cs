@@ -38,7 +38,7 @@ internal static class Program
 
     static int Get(int at, int shift, int width) => (int)(BitConverter.ToUInt32(Status, at) >> shift & (uint)((1UL << width) - 1));
 
-    // POST /control/levels: ink C/M/Y/K at bytes 6/5/4/7, waste ink at 8, machine state at 256.
+    // POST /control/levels: ink C/M/Y/K at bytes 6/5/4/7, waste ink at 8, machine state at 256, engine state.
     static readonly Dictionary<string, Action<int>> Levels = new Dictionary<string, Action<int>>
     {
         ["c"] = v => Put(4, 16, 7, v),
@@ -52,6 +52,7 @@ internal static class Program
             Put(0, 15, 1, v >= 90 ? 1 : 0); // and as the USB getter reads it
         },
         ["state"] = v => Put(256, 0, 32, v),
+        ["engine"] = v => Put(0, 0, 4, v), // EngineState_t, bits 0-3 of word 0 (GetEngineState)
     };
 
     // POST /settings: each name sets the bits its getter reads; values are the toolbox's numbers.
@@ -206,10 +207,10 @@ internal static class Program
             case "POST /align": Errors.Remove("PRINTHEAD_NOT_ALIGNED"); return Text("");
             case "POST /print":
             case "POST /cancel-job":
-            case "POST /exit-wait-for-media":
             case "POST /out-of-paper-cancel":
             case "POST /power-cycle":
                 return Text("");
+            case "POST /exit-wait-for-media": Levels["engine"](0); return Text(""); // leaves its wait loop: idle
             case "POST /reset-waste-ink": Levels["waste"](0); return Text("");
             case "POST /clean":
             case "POST /page":
