@@ -83,7 +83,7 @@ public unsafe class CommandTests
     }
 
     /// <summary>Types text into a menu text box and presses Enter (the key goes through Form1's message filter).</summary>
-    static void Enter(Form1 form, string box, string text)
+    internal static void Enter(Form1 form, string box, string text)
     {
         ToolStripTextBox textBox = ToolboxUnderTest.Field<ToolStripTextBox>(form, box);
         textBox.Text = text;

@@ -133,8 +133,7 @@ public unsafe class StatusTests
             Step(form);
             Assert.Equal("45", box.Text);
 
-            Message enter = Message.Create(box.TextBox.Handle, 0x100, (IntPtr)(int)Keys.Return, IntPtr.Zero); // WM_KEYDOWN
-            Assert.True(form.PreFilterMessage(ref enter));
+            CommandTests.Enter(form, "toolStripTextBoxMANUAL_MEDIA_WAIT_AFTER_DETECTION", "45");
             Assert.Equal("NET POST /settings manualMediaWait=45", LastCommand());
             Module1.REST_NET_setManualMediaWaitAfterDetection(33);
             Step(form);
