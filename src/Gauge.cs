@@ -337,5 +337,7 @@ public class Gauge : System.Windows.Forms.ProgressBar
         e.Graphics.DrawArc(new Pen(grayBr, arcSize_point), rect8,
             0, 360);
 
+        fnt.Dispose();
+        sf.Dispose();
     }
 }

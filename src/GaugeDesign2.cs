@@ -93,17 +93,19 @@ public class GaugeDesign2 : ProgressBar
         float tickSize = (float)(lvl * 0.7);
         float tickPos = (float)(lvl3wd + 0);
         float tickWidth = (float)(lvl * 0.03);
+        using (Pen tickPen = new Pen(colordark, tickWidth))
         for (int x = 0; x <= 100; x++)
         {
             RectangleF arcRectTick = new RectangleF(tickPos, tickPos, tickSize, tickSize);
-            e.Graphics.DrawArc(new Pen(colordark, tickWidth), arcRectTick, (float)((x * 2.7) + 135), 1);
+            e.Graphics.DrawArc(tickPen, arcRectTick, (float)((x * 2.7) + 135), 1);
         }
 
         // major scale ticks
+        using (Pen majorTickPen = new Pen(piecolor3, lvl0w))
         for (int x = 135; x <= 405; x += 27)
         {
             RectangleF arcRect3 = new RectangleF(lvl0pos, lvl0pos, lvl0size, lvl0size);
-            e.Graphics.DrawArc(new Pen(piecolor3, lvl0w), arcRect3, x, 2);
+            e.Graphics.DrawArc(majorTickPen, arcRect3, x, 2);
         }
 
         float lvl4size = (float)(lvl * 0.86);
@@ -197,5 +199,10 @@ public class GaugeDesign2 : ProgressBar
 
         RectangleF arcRectZZb = new RectangleF(lvl3pos, lvl3pos, lvl3size, lvl3size);
         e.Graphics.DrawArc(new Pen(colorlvl2, lvl3w), arcRectZZb, (float)(Value * 2.7 + 135), 2);
+
+        fontLabel.Dispose();
+        fontLabel1.Dispose();
+        fontLabelZZ.Dispose();
+        stringFormat0.Dispose();
     }
 }

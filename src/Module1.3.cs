@@ -24,7 +24,8 @@ internal partial class Module1
                 }
                 if (args[i] == "csl" && i + 1 < args.Length)
                 {
-                    csl = Convert.ToDouble(args[i + 1]);
+                    if (!double.TryParse(args[i + 1], out csl))
+                        csl = -1.0;
                 }
             }
 

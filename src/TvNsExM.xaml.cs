@@ -1194,7 +1194,7 @@ internal partial class Module1
 			while (*ptr != 0);
 		}
 		uint count = (uint)(ptr - _Ptr);
-		StringBuffer* value = Module1.AssignChars(_Al, _Ptr, count);
+		StringBuffer* value = Module1.AppendChars(_Al, _Ptr, count);
 		return value;
 	}
 
@@ -1210,7 +1210,7 @@ internal partial class Module1
 			while (*ptr != 0);
 		}
 		uint count = (uint)(ptr - _Ptr);
-		StringBuffer* value = Module1.AppendChars(_Al, _Ptr, count);
+		StringBuffer* value = Module1.AssignChars(_Al, _Ptr, count);
 		return value;
 	}
 
@@ -1275,7 +1275,7 @@ internal partial class Module1
 		{
 			ptr = (sbyte*)_Right;
 		}
-		return ((Module1.CompareChars(_Left, 0u, (uint)(*(int*)((byte*)_Left + 16)), ptr, count) == 0) ? 1 : 0) == 0;
+		return ((Module1.CompareChars(_Left, 0u, (uint)(*(int*)((byte*)_Left + 16)), ptr, count) == 0) ? 1 : 0) != 0;
 	}
 
 	internal unsafe static bool IsBufferEqualCString(StringBuffer* _Left, sbyte* _Right)
@@ -1290,7 +1290,7 @@ internal partial class Module1
 			while (*ptr != 0);
 		}
 		uint count = (uint)(ptr - _Right);
-		return ((Module1.CompareChars(_Left, 0u, (uint)(*(int*)((byte*)_Left + 16)), _Right, count) == 0) ? 1 : 0) == 0;
+		return ((Module1.CompareChars(_Left, 0u, (uint)(*(int*)((byte*)_Left + 16)), _Right, count) == 0) ? 1 : 0) != 0;
 	}
 
 	internal static object GetIteratorContainer(Microsoft.VisualC.StlClr.Generic.IInputIterator<PrinterMarginsStruct> _Next)
