@@ -6,7 +6,7 @@ using Xunit;
 using ZenriTec;
 
 /// <summary>
-/// Job 12. The application data folder (XDG_CONFIG_HOME under Mono) points at a fresh temp folder
+/// Margins. The application data folder (XDG_CONFIG_HOME under Mono) points at a fresh temp folder
 /// for each test, and the server switch starts off; the registry's server setting is put back after.
 /// </summary>
 public class MarginsTests : IDisposable

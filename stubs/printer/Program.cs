@@ -19,7 +19,7 @@ internal static class Program
 {
     static readonly string Name = Environment.GetEnvironmentVariable("PRINTER_NAME") ?? "IDP2100";
 
-    // PrinterStatus_t as the toolbox's getters read it (src/TvNsExM.xaml.cs, src/Module1.2.cs).
+    // PrinterStatus_t as the toolbox's getters read it (src/Module1.PrinterApi.cs, src/Module1.NetApi.cs).
     static readonly byte[] Status = new byte[264];
     static readonly List<string> Errors = new List<string>(), Log = new List<string>();
     static readonly int[] Usage = { 1234, 800, 434, 12, 20, 30, 40, 50 }; // ProductUsage_t
