@@ -1,7 +1,7 @@
 /*
  * The printer library's network side: discovery by UDP broadcast on every adapter's broadcast
  * address, the list of answering printers, the active printer (CURRENT_PRINTER_IP/NAME), and the
- * REST requests as HTTP exchanges on socket asv (stubs/printer/README.md).
+ * REST requests as HTTP exchanges on restSocket (stubs/printer/README.md).
  */
 using System;
 using System.Runtime.InteropServices;
@@ -26,13 +26,13 @@ internal partial class Module1
         sbyte* ips = AddressOf(ref ALL_IP_ADRESSES_WHICH_DID_ANSWER_OUR_SEARCH_REQUEST);
         sbyte* names = AddressOf(ref REST_NET_deviceName);
         sbyte* answer = AddressOf(ref recvbuff);
-        sockaddr_in* to = (sockaddr_in*)AddressOf(ref bfw);
-        sockaddr_in* from = (sockaddr_in*)AddressOf(ref bhp);
+        sockaddr_in* to = (sockaddr_in*)AddressOf(ref printerAddress);
+        sockaddr_in* from = (sockaddr_in*)AddressOf(ref senderAddress);
         uint size = 0, on = 1, timeout = 1000;
         int n, fromLength, i;
         searchingForPrinter = true;
         numBroadCastAdressListEntries = noOfAnswers = REST_NET_SupportedPrinterCount = 0;
-        if (WSAStartup(0x202, (WSAData*)AddressOf(ref ayl)) != 0)
+        if (WSAStartup(0x202, (WSAData*)AddressOf(ref wsaData)) != 0)
         {
             searchingForPrinter = false;
             return 0;
@@ -56,9 +56,9 @@ internal partial class Module1
             }
         }
         free(adapters);
-        bjw = socket(2, 2, 17); // AF_INET, SOCK_DGRAM, IPPROTO_UDP
-        setsockopt(bjw, 0xffff, 0x20, (sbyte*)&on, 4); // SOL_SOCKET, SO_BROADCAST
-        setsockopt(bjw, 0xffff, 0x1006, (sbyte*)&timeout, 4); // SO_RCVTIMEO (ms)
+        discoverySocket = socket(2, 2, 17); // AF_INET, SOCK_DGRAM, IPPROTO_UDP
+        setsockopt(discoverySocket, 0xffff, 0x20, (sbyte*)&on, 4); // SOL_SOCKET, SO_BROADCAST
+        setsockopt(discoverySocket, 0xffff, 0x1006, (sbyte*)&timeout, 4); // SO_RCVTIMEO (ms)
         fixed (byte* discover = C("DISCOVER"), printer = C("PRINTER "))
         {
             for (i = 0; i < numBroadCastAdressListEntries; i++)
@@ -66,10 +66,10 @@ internal partial class Module1
                 to->sin_family = 2;
                 to->sin_port = htons(PrinterPort());
                 to->sin_addr.S_addr = inet_addr(broadcast + i * IpSize);
-                sendto(bjw, (sbyte*)discover, 8, 0, (sockaddr*)to, 16);
+                sendto(discoverySocket, (sbyte*)discover, 8, 0, (sockaddr*)to, 16);
             }
             fromLength = 16;
-            while ((n = recvfrom(bjw, answer, sizeof(a.mv) - 1, 0, (sockaddr*)from, &fromLength)) > 0)
+            while ((n = recvfrom(discoverySocket, answer, sizeof(a.mv) - 1, 0, (sockaddr*)from, &fromLength)) > 0)
             {
                 answer[n] = 0;
                 noOfAnswers++;
@@ -88,8 +88,8 @@ internal partial class Module1
                 fromLength = 16;
             }
         }
-        closesocket(bjw);
-        bjw = uint.MaxValue;
+        closesocket(discoverySocket);
+        discoverySocket = uint.MaxValue;
         WSACleanup();
         searchingForPrinter = false;
         return REST_NET_SupportedPrinterCount;
@@ -136,7 +136,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// One HTTP exchange with the active printer: connects socket asv to
+    /// One HTTP exchange with the active printer: connects restSocket to
     /// CURRENT_PRINTER_IP:PRINTER_PORT, sends request ("METHOD /path") with its headers from
     /// REST_NET_HEADER and size bytes of body, and reads the reply until its Content-Length is
     /// complete. Its body is left in REST_NET_BODY, zero-terminated. Returns the body's length, or
@@ -149,17 +149,17 @@ internal partial class Module1
             sbyte* header = CopyToCString(AddressOf(ref REST_NET_HEADER), sizeof(a.mn), request + " HTTP/1.1\r\nHost: "
                 + new string(AddressOf(ref CURRENT_PRINTER_IP)) + "\r\nContent-Length: " + size + "\r\n\r\n");
             sbyte* reply = AddressOf(ref REST_NET_BODY);
-            sockaddr_in* printer = (sockaddr_in*)AddressOf(ref bfw);
+            sockaddr_in* printer = (sockaddr_in*)AddressOf(ref printerAddress);
             int got = 0, bodyAt = -1, length = 0, n;
-            if (WSAStartup(0x202, (WSAData*)AddressOf(ref ayl)) != 0)
+            if (WSAStartup(0x202, (WSAData*)AddressOf(ref wsaData)) != 0)
             {
                 return -1;
             }
-            asv = socket(2, 1, 6); // AF_INET, SOCK_STREAM, IPPROTO_TCP
+            restSocket = socket(2, 1, 6); // AF_INET, SOCK_STREAM, IPPROTO_TCP
             printer->sin_family = 2;
             printer->sin_port = htons(PrinterPort());
             printer->sin_addr.S_addr = inet_addr(AddressOf(ref CURRENT_PRINTER_IP));
-            if (connect(asv, (sockaddr*)printer, 16) == 0 && REST_NET_Write(header, (int)strlen(header)) && (size == 0 || REST_NET_Write(body, size)))
+            if (connect(restSocket, (sockaddr*)printer, 16) == 0 && REST_NET_Write(header, (int)strlen(header)) && (size == 0 || REST_NET_Write(body, size)))
             {
                 while (bodyAt < 0 || got < bodyAt + length)
                 {

@@ -1151,16 +1151,16 @@ internal partial class Module1
 
     internal static void ResetSocketHandle()
     {
-        asv = uint.MaxValue;
+        restSocket = uint.MaxValue;
     }
 
     [return : MarshalAs(UnmanagedType.U1)]
     internal static bool REST_NET_End()
     {
-        if (asv != uint.MaxValue)
+        if (restSocket != uint.MaxValue)
         {
-            closesocket(asv);
-            asv = uint.MaxValue;
+            closesocket(restSocket);
+            restSocket = uint.MaxValue;
         }
         if (WSACleanup() != 0)
         {
@@ -1175,9 +1175,9 @@ internal partial class Module1
         if (buffer != null)
         {
             int _l = *len;
-            if (_l >= 1 && asv != uint.MaxValue)
+            if (_l >= 1 && restSocket != uint.MaxValue)
             {
-                int receiveBytes = recv(asv, buffer, _l, 0);
+                int receiveBytes = recv(restSocket, buffer, _l, 0);
                 if (receiveBytes >= 1)
                 {
                     *len = receiveBytes;
@@ -1195,9 +1195,9 @@ internal partial class Module1
         {
             if (len >= 1)
             {
-                if (asv != uint.MaxValue)
+                if (restSocket != uint.MaxValue)
                 {
-                    if (len == send(asv, buffer, len, 0))
+                    if (len == send(restSocket, buffer, len, 0))
                     {
                         return true;
                     }
@@ -1212,9 +1212,9 @@ internal partial class Module1
         REST_NET_ErrorWarningListBodySize = 0;
     }
 
-    internal static void ResetBjwHandle()
+    internal static void ResetDiscoverySocket()
     {
-        bjw = uint.MaxValue;
+        discoverySocket = uint.MaxValue;
     }
 
     unsafe internal static StringBuffer* InitString(StringBuffer* str)

@@ -1,5 +1,5 @@
 /*
- * The printer library's exchange with the printer: the REST requests over the network (socket asv,
+ * The printer library's exchange with the printer: the REST requests over the network (restSocket,
  * Module1.Net.cs) and over USB (USBFileHandleRest / USBFileHandlePrint, Module1.Usb.cs), as
  * stubs/printer/README.md describes them. Here: what both sides share.
  */
@@ -16,7 +16,7 @@ internal partial class Module1
     unsafe static Module1()
     {
         ResetSocketHandle();
-        ResetBjwHandle();
+        ResetDiscoverySocket();
         ResetRestFileHandle();
         ResetPrintFileHandle();
         ResetPrinterCount();

@@ -683,7 +683,7 @@ internal partial class Module1
 
 	internal unsafe static char* FindWideSubstring(char* _Str, char* _SubStr)
 	{
-		return Module1.SearchWideString(_Str, _SubStr);
+		return Module1.wcsstr(_Str, _SubStr);
 	}
 
 	internal static void SetLimitInfinity()

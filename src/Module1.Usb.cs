@@ -73,7 +73,7 @@ internal partial class Module1
                 {
                     continue;
                 }
-                if (SearchWideString(detail->DevicePath, rest) != null)
+                if (wcsstr(detail->DevicePath, rest) != null)
                 {
                     if (SupportedRestDevicesCount < UsbPrinters)
                     {

@@ -290,7 +290,7 @@ internal partial class Module1
     internal static lf asu;
 
     [FixedAddressValueType]
-    internal static uint asv;
+    internal static uint restSocket;
 
     [FixedAddressValueType]
     internal static lg asx;
@@ -588,7 +588,7 @@ internal partial class Module1
     /// one to Winsock's internal count and needs its own WSACleanup.
     /// </summary>
     [FixedAddressValueType]
-    internal static WSAData ayl;
+    internal static WSAData wsaData;
 
     [FixedAddressValueType]
     internal static a.lv aym;
@@ -921,7 +921,7 @@ internal partial class Module1
     /// x86.
     /// </summary>
     [FixedAddressValueType]
-    internal static sockaddr_in bfw;
+    internal static sockaddr_in printerAddress;
 
     [FixedAddressValueType]
     internal static _s__RTTICompleteObjectLocator bfz;
@@ -994,7 +994,7 @@ internal partial class Module1
     /// recvfrom fail with WSAEFAULT.
     /// </summary>
     [FixedAddressValueType]
-    internal static sockaddr_in bhp;
+    internal static sockaddr_in senderAddress;
 
     [FixedAddressValueType]
     internal static li bhx;
@@ -1071,7 +1071,7 @@ internal partial class Module1
     internal static _s__RTTIBaseClassDescriptor2 bjt;
 
     [FixedAddressValueType]
-    internal static uint bjw;
+    internal static uint discoverySocket;
 
     [FixedAddressValueType]
     internal static a.ko bjx;
@@ -4909,7 +4909,7 @@ internal partial class Module1
     /// "VID_" does not match "vid_". A match returns a pointer into p0, otherwise null.
     /// </summary>
     [DllImport("MSVCR100.dll", SetLastError = true, EntryPoint = "wcsstr", CallingConvention = CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern char* SearchWideString(char* p0, char* p1);
+    internal unsafe static extern char* wcsstr(char* p0, char* p1);
 
     /// <summary>
     /// Frees a list from SetupDiGetClassDevsW, after which interface data enumerated from it is no
