@@ -64,7 +64,7 @@ internal struct ContainerIterator : IRandomAccessIterator<PrinterMarginsStruct>
     public bool equal_to(IInputIterator<PrinterMarginsStruct> _Right)
     {
         // Matching needs the very same list instance, not equal contents.
-        if (_Mycont != null && (object)_Mycont == _Right.container())
+        if (_Mycont != null && _Mycont == _Right.container())
             return _Myoffset == _Right.get_bias() && _Right.get_node() == null;    // offset equal, check for non-singular
         throw new ArgumentException();    // not same container
     }
@@ -98,7 +98,7 @@ internal struct ContainerIterator : IRandomAccessIterator<PrinterMarginsStruct>
 
     public int distance(IRandomAccessIterator<PrinterMarginsStruct> _Right)
     {
-        if (_Mycont != null && (object)_Mycont == _Right.container())
+        if (_Mycont != null && _Mycont == _Right.container())
             return _Myoffset - _Right.get_bias();
         throw new ArgumentException();    // not same container
     }
@@ -106,7 +106,7 @@ internal struct ContainerIterator : IRandomAccessIterator<PrinterMarginsStruct>
     [return: MarshalAs(UnmanagedType.U1)]
     public bool less_than(IRandomAccessIterator<PrinterMarginsStruct> _Right)
     {
-        if (_Mycont != null && (object)_Mycont == _Right.container())
+        if (_Mycont != null && _Mycont == _Right.container())
             return _Myoffset < _Right.get_bias();
         throw new ArgumentException();    // not same container
     }

@@ -552,7 +552,7 @@ internal partial class Module1
 
     unsafe internal static std._Exception_ptr* AssignExceptionPtr(std._Exception_ptr* target, std._Exception_ptr* _Rhs)
     {
-        __ExceptionPtrCopy((void*)target, (void*)_Rhs);
+        __ExceptionPtrCopy(target, _Rhs);
         return target;
     }
 
@@ -567,12 +567,12 @@ internal partial class Module1
 
     unsafe internal static char* wmemmove(char* _S1, char* _S2, uint _N)
     {
-        return (char*)memmove((void*)_S1, (void*)_S2, _N << 1);
+        return (char*)memmove(_S1, _S2, _N << 1);
     }
 
     unsafe internal static char* MoveWideChars(char* _First1, char* _First2, uint _Count)
     {
-        return (char*)memmove((void*)_First1, (void*)_First2, _Count << 1);
+        return (char*)memmove(_First1, _First2, _Count << 1);
     }
 
     unsafe internal static void CopyWideChar(char* _Left, char* _Right)
@@ -674,12 +674,12 @@ internal partial class Module1
 
     unsafe internal static sbyte* FindByte(sbyte* _First, uint _Count, sbyte* _Ch)
     {
-        return (sbyte*)memchr((void*)_First, *_Ch, _Count);
+        return (sbyte*)memchr(_First, *_Ch, _Count);
     }
 
     unsafe internal static sbyte* MoveBytes(sbyte* _First1, sbyte* _First2, uint _Count)
     {
-        return (sbyte*)memmove((void*)_First1, (void*)_First2, _Count);
+        return (sbyte*)memmove(_First1, _First2, _Count);
     }
 
     unsafe internal static void CopyByte(sbyte* _Left, sbyte* _Right)

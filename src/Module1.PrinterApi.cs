@@ -21,7 +21,7 @@ internal partial class Module1
 		{
 			if (!flag2)
 			{
-				delete((void*)ptr, (void*)_Ptr);
+				delete(ptr, _Ptr);
 			}
 		}
 	}
@@ -122,7 +122,7 @@ internal partial class Module1
 		{
 			return 1;
 		}
-		Module1.lastError = (ErrorCode)1;
+		Module1.lastError = ErrorCode.INVALID_PRINTER;
 		return 0;
 	}
 
@@ -439,7 +439,7 @@ internal partial class Module1
 	internal static int printCleaningVerificationPage(int printerNo)
 	{
 		int result;
-		if (!Module1.printInternalPage(printerNo, (InternalPage_t)3))
+		if (!Module1.printInternalPage(printerNo, InternalPage_t.NP_CLEANING_VERIFICATION_PAGE))
 		{
 			result = 0;
 		}
@@ -453,7 +453,7 @@ internal partial class Module1
 	internal static int REST_USB_printDiagnosticsPage(int printerNo)
 	{
 		int result;
-		if (!Module1.printInternalPage(printerNo, (InternalPage_t)5))
+		if (!Module1.printInternalPage(printerNo, InternalPage_t.NP_DIAGNOSTICS_PAGE))
 		{
 			result = 0;
 		}
@@ -531,7 +531,7 @@ internal partial class Module1
 	internal static int printNetworkConfigurationPage(int printerNo)
 	{
 		int result;
-		if (!Module1.printInternalPage(printerNo, (InternalPage_t)4))
+		if (!Module1.printInternalPage(printerNo, InternalPage_t.NP_CONFIG_NET_PAGE))
 		{
 			result = 0;
 		}
@@ -565,7 +565,7 @@ internal partial class Module1
 	{
 		if (PrinterNo < 0 || PrinterNo >= Module1.noOfPrinters)
 		{
-			Module1.lastError = (ErrorCode)1;
+			Module1.lastError = ErrorCode.INVALID_PRINTER;
 			return 0;
 		}
 		return 0;
@@ -1006,15 +1006,15 @@ internal partial class Module1
 		switch (*(int*)((byte*)status + 36) & 15)
 		{
 		case 0:
-			return (PpsLevel)1;
+			return PpsLevel.PPS_LEVEL_LOW;
 		case 1:
-			return (PpsLevel)2;
+			return PpsLevel.PPS_LEVEL_MEDIUM;
 		case 2:
-			return (PpsLevel)3;
+			return PpsLevel.PPS_LEVEL_HIGH;
 		case 3:
 			break;
 		case 4:
-			return (PpsLevel)0;
+			return PpsLevel.PPS_LEVEL_AUTO;
 		}
 		return (PpsLevel)(-1);
 	}
@@ -1223,7 +1223,7 @@ internal partial class Module1
 		}
 		else
 		{
-			Module1.AppendChars(_Left, _Newsize - num, (sbyte)0);
+			Module1.AppendChars(_Left, _Newsize - num, 0);
 		}
 	}
 

@@ -44,7 +44,7 @@ namespace ZenriTec
             mInkWidget = new InkWidget();
             mAbout = new About_Toolbox();
 
-            LanguageChange((int)ReadSetting("Language", (int)Languages.language.ENGLISH));
+            LanguageChange(ReadSetting("Language", (int)Languages.language.ENGLISH));
             ShowBallonTips(ReadSetting("ShowBallonTips", 0) != 0);
             StartMinimized(ReadSetting("StartMinimized", 0) != 0);
             if (ToolStripMenuItem_START_MINIMIZED_TO_TRAY_ON.Checked)
