@@ -384,13 +384,10 @@ internal partial class Module1
     internal static unsafe int ReadIntOrZeroIfMinusOne(int* _Meta)
     {
         int value = *_Meta;
-        int result;
         if (value == -1)
-            result = 0;
-        else
-            result = value;
+            return 0;
 
-        return result;
+        return value;
     }
     internal static void AssignCnoPositiveInfinity()
     {
@@ -457,13 +454,10 @@ internal partial class Module1
     {
         std.jl* name = (std.jl*)(*(int*)locale + 24);
         uint namePtr = (uint)(*(int*)name);
-        sbyte* result;
         if (namePtr != 0u)
-            result = (sbyte*)namePtr;
-        else
-            result = (sbyte*)((byte*)name + 4);
+            return (sbyte*)namePtr;
 
-        return result;
+        return (sbyte*)((byte*)name + 4);
     }
     internal static unsafe void SetStreamState(std.ios_base* stream, int _State)
     {
@@ -510,26 +504,12 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool WriteByteToFile(sbyte _Byte, _iobuf* _File)
     {
-        int result;
-
-        if (fputc(_Byte, _File) == -1)
-            result = 0;
-        else
-            result = 1;
-
-        return result != 0;
+        return fputc(_Byte, _File) != -1;
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool UngetByteFromFile(sbyte* _Byte, _iobuf* _File)
     {
-        int result;
-
-        if (ungetc((byte)*_Byte, _File) == -1)
-            result = 0;
-        else
-            result = 1;
-
-        return result != 0;
+        return ungetc((byte)*_Byte, _File) != -1;
     }
     internal static void AssignCpjThirtyTwo()
     {
@@ -571,14 +551,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsXoBufferAllocated(std.xo* fileBuffer)
     {
-        int result;
-
-        if (*(int*)((byte*)fileBuffer + 88) == 0)
-            result = 0;
-        else
-            result = 1;
-
-        return result != 0;
+        return *(int*)((byte*)fileBuffer + 88) != 0;
     }
     internal static unsafe void OpenXoFromString(std.xo* fileBuffer, std.StringBuffer* _Str, int _Mode, int _Prot)
     {
@@ -628,14 +601,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsXqBufferAllocated(std.xq* fileBuffer)
     {
-        int result;
-
-        if (*(int*)((byte*)fileBuffer + 100) == 0)
-            result = 0;
-        else
-            result = 1;
-
-        return result != 0;
+        return *(int*)((byte*)fileBuffer + 100) != 0;
     }
     internal static unsafe void OpenXqFromString(std.xq* fileBuffer, std.StringBuffer* _Str, int _Mode, int _Prot)
     {
@@ -670,14 +636,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsXrOpen(std.xr* fileBuffer)
     {
-        int result;
-
-        if (*(int*)((byte*)fileBuffer + 84) == 0)
-            result = 0;
-        else
-            result = 1;
-
-        return result != 0;
+        return *(int*)((byte*)fileBuffer + 84) != 0;
     }
     internal static unsafe std.xr* CloseXrFile(std.xr* fileBuffer)
     {
@@ -1246,13 +1205,6 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsZmBufferAllocated(std.zm* buffer)
     {
-        int result;
-
-        if (*(int*)((byte*)buffer + 108) == 0)
-            result = 0;
-        else
-            result = 1;
-
-        return result != 0;
+        return *(int*)((byte*)buffer + 108) != 0;
     }
 }

@@ -41,16 +41,11 @@ internal partial class Module1
 
     internal static int REST_NET_setActivePrinterNum(int PrinterNo)
     {
-        int retFuncVal;
         if (REST_NET_CL_setActivePrinterNum(PrinterNo) == 0)
         {
-            retFuncVal = 0;
+            return 0;
         }
-        else
-        {
-            retFuncVal = 1;
-        }
-        return retFuncVal;
+        return 1;
     }
 
     unsafe internal static sbyte* REST_NET_getCurrentPrinterIP()
@@ -83,30 +78,20 @@ internal partial class Module1
 
     unsafe internal static int REST_NET_GetErrorWarningList(sbyte*** ErrorList)
     {
-        int retFuncVal;
         if (!(REST_NET_getErrorWarningList(ErrorList)))
         {
-            retFuncVal = 0;
+            return 0;
         }
-        else
-        {
-            retFuncVal = 1;
-        }
-        return retFuncVal;
+        return 1;
     }
 
     internal static int REST_NET_ConfirmErrorWarning()
     {
-        int retFuncVal;
         if (!(REST_NET_confirmErrorWarning()))
         {
-            retFuncVal = 0;
+            return 0;
         }
-        else
-        {
-            retFuncVal = 1;
-        }
-        return retFuncVal;
+        return 1;
     }
 
     [return : MarshalAs(UnmanagedType.U1)]
@@ -123,16 +108,11 @@ internal partial class Module1
 
     unsafe internal static int REST_NET_getPageCount(int* totalImpressions)
     {
-        int retFuncVal;
         if (!(REST_NET_CL_getTotalImpressions(totalImpressions)))
         {
-            retFuncVal = 0;
+            return 0;
         }
-        else
-        {
-            retFuncVal = 1;
-        }
-        return retFuncVal;
+        return 1;
     }
 
     unsafe internal static MACHINE_STATE_t REST_NET_GetMachineState(PrinterStatus_t* status)
@@ -151,16 +131,11 @@ internal partial class Module1
 
     unsafe internal static int REST_NET_Print(sbyte* buffer, int size)
     {
-        int retFuncVal;
         if (!(REST_NET_CL_WriteToPrintChannel(buffer, size)))
         {
-            retFuncVal = 0;
+            return 0;
         }
-        else
-        {
-            retFuncVal = 1;
-        }
-        return retFuncVal;
+        return 1;
     }
 
     unsafe internal static sbyte* REST_NET_getPrinterName(int PrinterNo)
@@ -185,226 +160,146 @@ internal partial class Module1
 
     unsafe internal static int REST_NET_GetInkLevelK(PrinterStatus_t* printerStatus)
     {
-        int retFuncVal;
         if (printerStatus == null)
         {
-            retFuncVal = -1;
+            return -1;
         }
-        else
-        {
-            retFuncVal = *((sbyte*)printerStatus + 7) & 0x7f;
-        }
-        return retFuncVal;
+        return *((sbyte*)printerStatus + 7) & 0x7f;
     }
 
     unsafe internal static int REST_NET_GetInkLevelC(PrinterStatus_t* printerStatus)
     {
-        int retFuncVal;
         if (printerStatus == null)
         {
-            retFuncVal = -1;
+            return -1;
         }
-        else
-        {
-            retFuncVal = *(short*)((byte*)printerStatus + 6) & 0x7f;
-        }
-        return retFuncVal;
+        return *(short*)((byte*)printerStatus + 6) & 0x7f;
     }
 
     unsafe internal static int REST_NET_GetInkLevelM(PrinterStatus_t* printerStatus)
     {
-        int retFuncVal;
         if (printerStatus == null)
         {
-            retFuncVal = -1;
+            return -1;
         }
-        else
-        {
-            retFuncVal = (*(int*)((byte*)printerStatus + 4) >> 8) & 0x7f;
-        }
-        return retFuncVal;
+        return (*(int*)((byte*)printerStatus + 4) >> 8) & 0x7f;
     }
 
     unsafe internal static int REST_NET_GetInkLevelY(PrinterStatus_t* printerStatus)
     {
-        int retFuncVal;
         if (printerStatus == null)
         {
-            retFuncVal = -1;
+            return -1;
         }
-        else
-        {
-            retFuncVal = *(int*)((byte*)printerStatus + 4) & 0x7f;
-        }
-        return retFuncVal;
+        return *(int*)((byte*)printerStatus + 4) & 0x7f;
     }
 
     unsafe internal static int REST_NET_IsRefilledInkK(PrinterStatus_t* printerStatus)
     {
-        int retFuncVal;
         if (printerStatus == null)
         {
-            retFuncVal = -1;
+            return -1;
         }
-        else
-        {
-            retFuncVal = (*(int*)printerStatus >> 11) & 0x1;
-        }
-        return retFuncVal;
+        return (*(int*)printerStatus >> 11) & 0x1;
     }
 
     unsafe internal static int REST_NET_IsRefilledInkY(PrinterStatus_t* printerStatus)
     {
-        int retFuncVal;
         if (printerStatus == null)
         {
-            retFuncVal = -1;
+            return -1;
         }
-        else
-        {
-            retFuncVal = (*(int*)printerStatus >> 10) & 0x1;
-        }
-        return retFuncVal;
+        return (*(int*)printerStatus >> 10) & 0x1;
     }
 
     unsafe internal static int REST_NET_IsRefilledInkM(PrinterStatus_t* printerStatus)
     {
-        int retFuncVal;
         if (printerStatus == null)
         {
-            retFuncVal = -1;
+            return -1;
         }
-        else
-        {
-            retFuncVal = (*(int*)printerStatus >> 9) & 0x1;
-        }
-        return retFuncVal;
+        return (*(int*)printerStatus >> 9) & 0x1;
     }
 
     unsafe internal static int REST_NET_IsRefilledInkC(PrinterStatus_t* printerStatus)
     {
-        int retFuncVal;
         if (printerStatus == null)
         {
-            retFuncVal = -1;
+            return -1;
         }
-        else
-        {
-            retFuncVal = (*(int*)printerStatus >> 8) & 0x1;
-        }
-        return retFuncVal;
+        return (*(int*)printerStatus >> 8) & 0x1;
     }
 
     unsafe internal static int REST_NET_InkCodeErrorK(PrinterStatus_t* printerStatus)
     {
-        int retFuncVal;
         if (printerStatus == null)
         {
-            retFuncVal = -1;
+            return -1;
         }
-        else
-        {
-            retFuncVal = (*(int*)printerStatus >> 7) & 0x1;
-        }
-        return retFuncVal;
+        return (*(int*)printerStatus >> 7) & 0x1;
     }
 
     unsafe internal static int REST_NET_InkCodeErrorY(PrinterStatus_t* printerStatus)
     {
-        int retFuncVal;
         if (printerStatus == null)
         {
-            retFuncVal = -1;
+            return -1;
         }
-        else
-        {
-            retFuncVal = (*(int*)printerStatus >> 6) & 0x1;
-        }
-        return retFuncVal;
+        return (*(int*)printerStatus >> 6) & 0x1;
     }
 
     unsafe internal static int REST_NET_InkCodeErrorM(PrinterStatus_t* printerStatus)
     {
-        int retFuncVal;
         if (printerStatus == null)
         {
-            retFuncVal = -1;
+            return -1;
         }
-        else
-        {
-            retFuncVal = (*(int*)printerStatus >> 5) & 0x1;
-        }
-        return retFuncVal;
+        return (*(int*)printerStatus >> 5) & 0x1;
     }
 
     unsafe internal static int REST_NET_InkCodeErrorC(PrinterStatus_t* printerStatus)
     {
-        int retFuncVal;
         if (printerStatus == null)
         {
-            retFuncVal = -1;
+            return -1;
         }
-        else
-        {
-            retFuncVal = (*(int*)printerStatus >> 4) & 0x1;
-        }
-        return retFuncVal;
+        return (*(int*)printerStatus >> 4) & 0x1;
     }
 
     unsafe internal static int REST_NET_GetWasteInkLevelWarning(PrinterStatus_t* printerStatus)
     {
-        int retFuncVal;
         if (printerStatus == null)
         {
-            retFuncVal = -1;
+            return -1;
         }
-        else
-        {
-            retFuncVal = (*(int*)printerStatus >> 14) & 0x1;
-        }
-        return retFuncVal;
+        return (*(int*)printerStatus >> 14) & 0x1;
     }
 
     unsafe internal static int REST_NET_IsWasteInkContainerMissing(PrinterStatus_t* printerStatus)
     {
-        int retFuncVal;
         if (printerStatus == null)
         {
-            retFuncVal = -1;
+            return -1;
         }
-        else
-        {
-            retFuncVal = (*(int*)printerStatus >> 13) & 0x1;
-        }
-        return retFuncVal;
+        return (*(int*)printerStatus >> 13) & 0x1;
     }
 
     unsafe internal static int REST_NET_GetWasteInkLevel(PrinterStatus_t* printerStatus)
     {
-        int retFuncVal;
         if (printerStatus == null)
         {
-            retFuncVal = -1;
+            return -1;
         }
-        else
-        {
-            retFuncVal = *(int*)((byte*)printerStatus + 8) & 0x3f;
-        }
-        return retFuncVal;
+        return *(int*)((byte*)printerStatus + 8) & 0x3f;
     }
 
     unsafe internal static int REST_NET_IsPrintheadCapped(PrinterStatus_t* printerStatus)
     {
-        int retFuncVal;
         if (printerStatus == null)
         {
-            retFuncVal = -1;
+            return -1;
         }
-        else
-        {
-            retFuncVal = (*(int*)((byte*)printerStatus + 8) >> 8) & 0x1;
-        }
-        return retFuncVal;
+        return (*(int*)((byte*)printerStatus + 8) >> 8) & 0x1;
     }
 
     internal static void SetAzpOne()

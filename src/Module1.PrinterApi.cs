@@ -43,72 +43,47 @@ internal partial class Module1
 
 	internal unsafe static int REST_NET_GetPickMotorPower(PrinterStatus_t* status)
 	{
-		int result;
 		if (status == null)
 		{
-			result = -1;
+			return -1;
 		}
-		else
-		{
-			result = (*(int*)((byte*)status + 56) & 127);
-		}
-		return result;
+		return *(int*)((byte*)status + 56) & 127;
 	}
 
 	internal unsafe static int REST_NET_GetPickMotorPowerConfigEnabled(PrinterStatus_t* status)
 	{
-		int result;
 		if (status == null)
 		{
-			result = -1;
+			return -1;
 		}
-		else
-		{
-			result = (*(int*)((byte*)status + 28) >> 10 & 1);
-		}
-		return result;
+		return *(int*)((byte*)status + 28) >> 10 & 1;
 	}
 
 	internal unsafe static int REST_NET_GetFrontInFrontOut(PrinterStatus_t* status)
 	{
-		int result;
 		if (status == null)
 		{
-			result = -1;
+			return -1;
 		}
-		else
-		{
-			result = (*(int*)((byte*)status + 28) >> 11 & 1);
-		}
-		return result;
+		return *(int*)((byte*)status + 28) >> 11 & 1;
 	}
 
 	internal unsafe static int REST_NET_IsWaitingForFrontMediaRemoval(PrinterStatus_t* status)
 	{
-		int result;
 		if (status == null)
 		{
-			result = -1;
+			return -1;
 		}
-		else
-		{
-			result = (*(int*)status >> 23 & 1);
-		}
-		return result;
+		return *(int*)status >> 23 & 1;
 	}
 
 	internal unsafe static int REST_NET_GetAllowPrintingWasteInkFull(PrinterStatus_t* status)
 	{
-		int result;
 		if (status == null)
 		{
-			result = -1;
+			return -1;
 		}
-		else
-		{
-			result = (*(int*)((byte*)status + 28) >> 12 & 1);
-		}
-		return result;
+		return *(int*)((byte*)status + 28) >> 12 & 1;
 	}
 
 	internal static void ResetPrinterCount()
@@ -138,16 +113,11 @@ internal partial class Module1
 
 	internal unsafe static int REST_USB_getPrinterStatus(int printerNo, PrinterStatus_t* status)
 	{
-		int result;
 		if (!Module1.getOemsiMediapathDynValues(printerNo, status))
 		{
-			result = 0;
+			return 0;
 		}
-		else
-		{
-			result = 1;
-		}
-		return result;
+		return 1;
 	}
 
 	internal unsafe static MACHINE_STATE_t GetPrinterMachineState(PrinterStatus_t* printerStatus)
@@ -186,170 +156,110 @@ internal partial class Module1
 
 	internal unsafe static int GetInkLevelK(PrinterStatus_t* status)
 	{
-		int result;
 		if (status == null)
 		{
-			result = -1;
+			return -1;
 		}
-		else
-		{
-			result = (*(sbyte*)((byte*)status + 7) & 127);
-		}
-		return result;
+		return *(sbyte*)((byte*)status + 7) & 127;
 	}
 
 	internal unsafe static int GetInkLevelC(PrinterStatus_t* status)
 	{
-		int result;
 		if (status == null)
 		{
-			result = -1;
+			return -1;
 		}
-		else
-		{
-			result = (*(short*)((byte*)status + 6) & 127);
-		}
-		return result;
+		return *(short*)((byte*)status + 6) & 127;
 	}
 
 	internal unsafe static int GetInkLevelM(PrinterStatus_t* status)
 	{
-		int result;
 		if (status == null)
 		{
-			result = -1;
+			return -1;
 		}
-		else
-		{
-			result = (*(int*)((byte*)status + 4) >> 8 & 127);
-		}
-		return result;
+		return *(int*)((byte*)status + 4) >> 8 & 127;
 	}
 
 	internal unsafe static int GetInkLevelY(PrinterStatus_t* status)
 	{
-		int result;
 		if (status == null)
 		{
-			result = -1;
+			return -1;
 		}
-		else
-		{
-			result = (*(int*)((byte*)status + 4) & 127);
-		}
-		return result;
+		return *(int*)((byte*)status + 4) & 127;
 	}
 
 	internal unsafe static int IsRefilledInkK(PrinterStatus_t* status)
 	{
-		int result;
 		if (status == null)
 		{
-			result = 0;
+			return 0;
 		}
-		else
-		{
-			result = (*(int*)status >>> 11 & 1);
-		}
-		return result;
+		return *(int*)status >>> 11 & 1;
 	}
 
 	internal unsafe static int IsRefilledInkY(PrinterStatus_t* status)
 	{
-		int result;
 		if (status == null)
 		{
-			result = 0;
+			return 0;
 		}
-		else
-		{
-			result = (*(int*)status >>> 10 & 1);
-		}
-		return result;
+		return *(int*)status >>> 10 & 1;
 	}
 
 	internal unsafe static int IsRefilledInkM(PrinterStatus_t* status)
 	{
-		int result;
 		if (status == null)
 		{
-			result = 0;
+			return 0;
 		}
-		else
-		{
-			result = (*(int*)status >>> 9 & 1);
-		}
-		return result;
+		return *(int*)status >>> 9 & 1;
 	}
 
 	internal unsafe static int IsRefilledInkC(PrinterStatus_t* status)
 	{
-		int result;
 		if (status == null)
 		{
-			result = 0;
+			return 0;
 		}
-		else
-		{
-			result = (*(int*)status >>> 8 & 1);
-		}
-		return result;
+		return *(int*)status >>> 8 & 1;
 	}
 
 	internal unsafe static int InkCodeErrorK(PrinterStatus_t* status)
 	{
-		int result;
 		if (status == null)
 		{
-			result = 0;
+			return 0;
 		}
-		else
-		{
-			result = (*(int*)status >>> 7 & 1);
-		}
-		return result;
+		return *(int*)status >>> 7 & 1;
 	}
 
 	internal unsafe static int InkCodeErrorY(PrinterStatus_t* status)
 	{
-		int result;
 		if (status == null)
 		{
-			result = 0;
+			return 0;
 		}
-		else
-		{
-			result = (*(int*)status >>> 6 & 1);
-		}
-		return result;
+		return *(int*)status >>> 6 & 1;
 	}
 
 	internal unsafe static int InkCodeErrorM(PrinterStatus_t* status)
 	{
-		int result;
 		if (status == null)
 		{
-			result = 0;
+			return 0;
 		}
-		else
-		{
-			result = (*(int*)status >>> 5 & 1);
-		}
-		return result;
+		return *(int*)status >>> 5 & 1;
 	}
 
 	internal unsafe static int InkCodeErrorC(PrinterStatus_t* status)
 	{
-		int result;
 		if (status == null)
 		{
-			result = 0;
+			return 0;
 		}
-		else
-		{
-			result = (*(int*)status >>> 4 & 1);
-		}
-		return result;
+		return *(int*)status >>> 4 & 1;
 	}
 
 	internal unsafe static MACHINE_STATE_t GetMachineState(PrinterStatus_t* status)
@@ -363,58 +273,38 @@ internal partial class Module1
 
 	internal unsafe static int GetErrorWarningList(int printerNo, sbyte*** ErrorList)
 	{
-		int result;
 		if (!Module1.getErrorWarningList(printerNo, ErrorList))
 		{
-			result = 0;
+			return 0;
 		}
-		else
-		{
-			result = 1;
-		}
-		return result;
+		return 1;
 	}
 
 	internal static int ConfirmErrorWarning(int printerNo)
 	{
-		int result;
 		if (!Module1.confirmErrorWarning(printerNo))
 		{
-			result = 0;
+			return 0;
 		}
-		else
-		{
-			result = 1;
-		}
-		return result;
+		return 1;
 	}
 
 	internal static int AlignPrintHead(int printerNo)
 	{
-		int result;
 		if (!Module1.alignPrintHead(printerNo))
 		{
-			result = 0;
+			return 0;
 		}
-		else
-		{
-			result = 1;
-		}
-		return result;
+		return 1;
 	}
 
 	internal unsafe static int getPageCount(int PrinterNo, int* pageCount)
 	{
-		int result;
 		if (!Module1.getTotalImpressions(PrinterNo, pageCount))
 		{
-			result = 0;
+			return 0;
 		}
-		else
-		{
-			result = 1;
-		}
-		return result;
+		return 1;
 	}
 
 	internal static int capPrintHead(int PrinterNo)
@@ -424,44 +314,29 @@ internal partial class Module1
 
 	internal unsafe static int GetInkLevels(int printerNo, InkLevel_t* inkLevel)
 	{
-		int result;
 		if (!Module1.GetInkLevel(printerNo, inkLevel))
 		{
-			result = 0;
+			return 0;
 		}
-		else
-		{
-			result = 1;
-		}
-		return result;
+		return 1;
 	}
 
 	internal static int printCleaningVerificationPage(int printerNo)
 	{
-		int result;
 		if (!Module1.printInternalPage(printerNo, InternalPage_t.NP_CLEANING_VERIFICATION_PAGE))
 		{
-			result = 0;
+			return 0;
 		}
-		else
-		{
-			result = 1;
-		}
-		return result;
+		return 1;
 	}
 
 	internal static int REST_USB_printDiagnosticsPage(int printerNo)
 	{
-		int result;
 		if (!Module1.printInternalPage(printerNo, InternalPage_t.NP_DIAGNOSTICS_PAGE))
 		{
-			result = 0;
+			return 0;
 		}
-		else
-		{
-			result = 1;
-		}
-		return result;
+		return 1;
 	}
 
 	internal unsafe static sbyte* getBaseFirmwareVersionString(int printerNo)
@@ -516,44 +391,29 @@ internal partial class Module1
 
 	internal unsafe static int getOemValues(int printerNo, OEMValues_t* oemValues)
 	{
-		int result;
 		if (!Module1.GetOemValues(printerNo, oemValues))
 		{
-			result = 0;
+			return 0;
 		}
-		else
-		{
-			result = 1;
-		}
-		return result;
+		return 1;
 	}
 
 	internal static int printNetworkConfigurationPage(int printerNo)
 	{
-		int result;
 		if (!Module1.printInternalPage(printerNo, InternalPage_t.NP_CONFIG_NET_PAGE))
 		{
-			result = 0;
+			return 0;
 		}
-		else
-		{
-			result = 1;
-		}
-		return result;
+		return 1;
 	}
 
 	internal static int USB_printInkDeliverySystemReport(int printerNo)
 	{
-		int result;
 		if (!Module1.USB_SEND_TAP_SEQ(printerNo, 60))
 		{
-			result = 0;
+			return 0;
 		}
-		else
-		{
-			result = 1;
-		}
-		return result;
+		return 1;
 	}
 
 	internal unsafe static int REST_USB_GetProductUsage(int printerNo, ProductUsage_t* pu)
@@ -578,72 +438,47 @@ internal partial class Module1
 
 	internal unsafe static int REST_USB_GetNetworkSettings(int printerNo, sbyte** HostName, sbyte** IPv4DomainName, sbyte** IPv6DomainName)
 	{
-		int result;
 		if (!Module1.REST_USB_CL_GetNetworkSettings(printerNo, HostName, IPv4DomainName, IPv6DomainName))
 		{
-			result = 0;
+			return 0;
 		}
-		else
-		{
-			result = 1;
-		}
-		return result;
+		return 1;
 	}
 
 	internal unsafe static int REST_USB_SetNetworkSettings(int printerNo, sbyte* HostName, sbyte* IPv4DomainName, sbyte* IPv6DomainName)
 	{
-		int result;
 		if (!Module1.REST_USB_CL_SetNetworkSettings(printerNo, HostName, IPv4DomainName, IPv6DomainName))
 		{
-			result = 0;
+			return 0;
 		}
-		else
-		{
-			result = 1;
-		}
-		return result;
+		return 1;
 	}
 
 	internal unsafe static int printFromBuffer(int PrinterNo, void* buffer, int size)
 	{
-		int result;
 		if (!Module1.writeToPrintChannel(PrinterNo, (sbyte*)buffer, size))
 		{
-			result = 0;
+			return 0;
 		}
-		else
-		{
-			result = 1;
-		}
-		return result;
+		return 1;
 	}
 
 	internal unsafe static int REST_USB_GetBonjourSettings(int PrinterNo, int** enabled, sbyte** bonjourServiceName, sbyte** bonjourDomainName, BonjourPrintService** bps)
 	{
-		int result;
 		if (!Module1.REST_USB_CL_GetBonjourSettings(PrinterNo, enabled, bonjourServiceName, bonjourDomainName, bps))
 		{
-			result = 0;
+			return 0;
 		}
-		else
-		{
-			result = 1;
-		}
-		return result;
+		return 1;
 	}
 
 	internal unsafe static int REST_USB_SetBonjourSettings(int PrinterNo, int enabled, sbyte* bonjourServiceName, sbyte* bonjourDomainName, BonjourPrintService bps)
 	{
-		int result;
 		if (!Module1.REST_USB_CL_SetBonjourSettings(PrinterNo, enabled, bonjourServiceName, bonjourDomainName, bps))
 		{
-			result = 0;
+			return 0;
 		}
-		else
-		{
-			result = 1;
-		}
-		return result;
+		return 1;
 	}
 
 	internal static void SetPolicyD()
@@ -719,16 +554,7 @@ internal partial class Module1
 	internal unsafe static bool OpenPrinter(char* path)
 	{
 		Module1.USBFileHandlePrint = Module1.CreateFileW(path, 3221225472u, 3u, null, 3u, 0u, null);
-		int result;
-		if (Module1.USBFileHandlePrint == (void*)(-1))
-		{
-			result = 0;
-		}
-		else
-		{
-			result = 1;
-		}
-		return result != 0;
+		return Module1.USBFileHandlePrint != (void*)(-1);
 	}
 
 	internal unsafe static bool ClosePrinter()
@@ -775,226 +601,146 @@ internal partial class Module1
 
 	internal static int ErrorWarning_OUT_OF_PAPER_Cancel(int PrinterNo)
 	{
-		int result;
 		if (!Module1.CL_ErrorWarning_OUT_OF_PAPER_Cancel(PrinterNo))
 		{
-			result = 0;
+			return 0;
 		}
-		else
-		{
-			result = 1;
-		}
-		return result;
+		return 1;
 	}
 
 	internal unsafe static int GetTray2PaperAdvanceLineFeedForwardMove(PrinterStatus_t* status)
 	{
-		int result;
 		if (status != null)
 		{
-			result = (*(int*)((byte*)status + 28) >> 9 & 1);
+			return *(int*)((byte*)status + 28) >> 9 & 1;
 		}
-		else
-		{
-			result = 0;
-		}
-		return result;
+		return 0;
 	}
 
 	internal unsafe static int IsWasteInkContainerMissing(PrinterStatus_t* status)
 	{
-		int result;
 		if (status != null)
 		{
-			result = (int)((long)*(int*)status >>> 13 & 1L);
+			return (int)((long)*(int*)status >>> 13 & 1L);
 		}
-		else
-		{
-			result = 0;
-		}
-		return result;
+		return 0;
 	}
 
 	internal unsafe static int GetWasteInkCurrentLiquidLevel(PrinterStatus_t* status)
 	{
-		int result;
 		if (status != null)
 		{
-			result = (*(int*)((byte*)status + 8) & 127);
+			return *(int*)((byte*)status + 8) & 127;
 		}
-		else
-		{
-			result = -1;
-		}
-		return result;
+		return -1;
 	}
 
 	internal unsafe static int GetWasteInkWarning(PrinterStatus_t* status)
 	{
-		int result;
 		if (status != null)
 		{
-			result = (int)((long)*(int*)status >>> 15 & 1L);
+			return (int)((long)*(int*)status >>> 15 & 1L);
 		}
-		else
-		{
-			result = 0;
-		}
-		return result;
+		return 0;
 	}
 
 	internal unsafe static InputTray_t getInputTray(PrinterStatus_t* status)
 	{
-		InputTray_t result;
 		if (status != null)
 		{
-			result = (InputTray_t)(*(int*)((byte*)status + 36) >> 20 & 3);
+			return (InputTray_t)(*(int*)((byte*)status + 36) >> 20 & 3);
 		}
-		else
-		{
-			result = (InputTray_t)(-1);
-		}
-		return result;
+		return (InputTray_t)(-1);
 	}
 
 	internal unsafe static int HasSheetfeeder(PrinterStatus_t* status)
 	{
-		int result;
 		if (status != null)
 		{
-			result = (*(int*)((byte*)status + 28) >> 6 & 1);
+			return *(int*)((byte*)status + 28) >> 6 & 1;
 		}
-		else
-		{
-			result = 0;
-		}
-		return result;
+		return 0;
 	}
 
 	internal unsafe static int isManualFeedTofDetectionOn(PrinterStatus_t* status)
 	{
-		int result;
 		if (status != null)
 		{
-			result = (int)((long)*(int*)((byte*)status + 28) >>> 3 & 1L);
+			return (int)((long)*(int*)((byte*)status + 28) >>> 3 & 1L);
 		}
-		else
-		{
-			result = 0;
-		}
-		return result;
+		return 0;
 	}
 
 	internal unsafe static SheetFeederEdgeDetection_t getSheetFeederEdgeDetection(PrinterStatus_t* status)
 	{
-		SheetFeederEdgeDetection_t result;
 		if (status != null)
 		{
-			result = (SheetFeederEdgeDetection_t)(*(int*)((byte*)status + 28) >> 4 & 3);
+			return (SheetFeederEdgeDetection_t)(*(int*)((byte*)status + 28) >> 4 & 3);
 		}
-		else
-		{
-			result = (SheetFeederEdgeDetection_t)(-1);
-		}
-		return result;
+		return (SheetFeederEdgeDetection_t)(-1);
 	}
 
 	internal unsafe static int isMediaPreAlignOn(PrinterStatus_t* status)
 	{
-		int result;
 		if (status != null)
 		{
-			result = (int)((long)*(int*)((byte*)status + 28) >>> 7 & 1L);
+			return (int)((long)*(int*)((byte*)status + 28) >>> 7 & 1L);
 		}
-		else
-		{
-			result = 0;
-		}
-		return result;
+		return 0;
 	}
 
 	internal unsafe static int GetManualFeedWaitForPaperInsert(PrinterStatus_t* status)
 	{
-		int result;
 		if (status != null)
 		{
-			result = (int)((long)*(int*)((byte*)status + 28) >>> 2 & 1L);
+			return (int)((long)*(int*)((byte*)status + 28) >>> 2 & 1L);
 		}
-		else
-		{
-			result = 0;
-		}
-		return result;
+		return 0;
 	}
 
 	internal unsafe static int GetAutoPpsForApa(PrinterStatus_t* status)
 	{
-		int result;
 		if (status != null)
 		{
-			result = (*(int*)((byte*)status + 28) & 1);
+			return *(int*)((byte*)status + 28) & 1;
 		}
-		else
-		{
-			result = 0;
-		}
-		return result;
+		return 0;
 	}
 
 	internal unsafe static EngineState_t GetEngineState(PrinterStatus_t* status)
 	{
-		EngineState_t result;
 		if (status != null)
 		{
-			result = (EngineState_t)(*(int*)status & 15);
+			return (EngineState_t)(*(int*)status & 15);
 		}
-		else
-		{
-			result = (EngineState_t)(-1);
-		}
-		return result;
+		return (EngineState_t)(-1);
 	}
 
 	internal unsafe static int GetDryTime(PrinterStatus_t* status)
 	{
-		int result;
 		if (status != null)
 		{
-			result = (*(int*)((byte*)status + 36) >> 4 & 15);
+			return *(int*)((byte*)status + 36) >> 4 & 15;
 		}
-		else
-		{
-			result = -1;
-		}
-		return result;
+		return -1;
 	}
 
 	internal unsafe static int GetPreJobCloggRecoverySpitCycles(PrinterStatus_t* status)
 	{
-		int result;
 		if (status != null)
 		{
-			result = (*(short*)((byte*)status + 38) & 15);
+			return *(short*)((byte*)status + 38) & 15;
 		}
-		else
-		{
-			result = -1;
-		}
-		return result;
+		return -1;
 	}
 
 	internal unsafe static int GetManualMediaWaitAfterDetection(PrinterStatus_t* status)
 	{
-		int result;
 		if (status != null)
 		{
-			result = (*(sbyte*)((byte*)status + 35) & 127);
+			return *(sbyte*)((byte*)status + 35) & 127;
 		}
-		else
-		{
-			result = -1;
-		}
-		return result;
+		return -1;
 	}
 
 	internal unsafe static PpsLevel GetPpsLevel(PrinterStatus_t* status)
@@ -1021,100 +767,65 @@ internal partial class Module1
 
 	internal unsafe static int GetCancelWiderJobs(PrinterStatus_t* status)
 	{
-		int result;
 		if (status != null)
 		{
-			result = (int)((long)*(int*)((byte*)status + 28) >>> 8 & 1L);
+			return (int)((long)*(int*)((byte*)status + 28) >>> 8 & 1L);
 		}
-		else
-		{
-			result = 0;
-		}
-		return result;
+		return 0;
 	}
 
 	internal unsafe static int GetPaperBottomOversprayOffset(PrinterStatus_t* status)
 	{
-		int result;
 		if (status != null)
 		{
-			result = (*(int*)((byte*)status + 44) >> 21 & 127);
+			return *(int*)((byte*)status + 44) >> 21 & 127;
 		}
-		else
-		{
-			result = 0;
-		}
-		return result;
+		return 0;
 	}
 
 	internal unsafe static int REST_USB_GetPickMotorPower(PrinterStatus_t* status)
 	{
-		int result;
 		if (status == null)
 		{
-			result = -1;
+			return -1;
 		}
-		else
-		{
-			result = (*(int*)((byte*)status + 56) & 127);
-		}
-		return result;
+		return *(int*)((byte*)status + 56) & 127;
 	}
 
 	internal unsafe static int REST_USB_GetPickMotorPowerConfigEnabled(PrinterStatus_t* status)
 	{
-		int result;
 		if (status == null)
 		{
-			result = -1;
+			return -1;
 		}
-		else
-		{
-			result = (*(int*)((byte*)status + 28) >> 10 & 1);
-		}
-		return result;
+		return *(int*)((byte*)status + 28) >> 10 & 1;
 	}
 
 	internal unsafe static int REST_USB_GetFrontInFrontOut(PrinterStatus_t* status)
 	{
-		int result;
 		if (status == null)
 		{
-			result = -1;
+			return -1;
 		}
-		else
-		{
-			result = (*(int*)((byte*)status + 28) >> 11 & 1);
-		}
-		return result;
+		return *(int*)((byte*)status + 28) >> 11 & 1;
 	}
 
 	internal unsafe static int REST_USB_IsWaitingForFrontMediaRemoval(PrinterStatus_t* status)
 	{
-		int result;
 		if (status == null)
 		{
-			result = -1;
+			return -1;
 		}
-		else
-		{
-			result = (int)((long)*(int*)status >> 23 & 1L);
-		}
-		return result;
+		return (int)((long)*(int*)status >> 23 & 1L);
 	}
 
 	internal unsafe static int REST_USB_GetAllowPrintingWasteInkFull(PrinterStatus_t* status)
 	{
-		int result;
 		if (status == null)
 		{
-			result = -1;
+			return -1;
 		}
-		else
-		{
-			result = (*(int*)((byte*)status + 28) >> 12 & 1);
-		}
-		return result;
+		return *(int*)((byte*)status + 28) >> 12 & 1;
 	}
 
 	internal static void SetPolicyG()
