@@ -12,10 +12,9 @@ namespace ZenriTec
     {
       if (this.specialError == SpecialError_t.SPECIAL_ERROR_ALIGN_HEAD)
       {
-        connection.connection_t activeConnection = this.activeConnection;
-        if (activeConnection == connection.connection_t.TYPE_NET)
+        if (this.activeConnection == connection.connection_t.TYPE_NET)
           Module1.REST_NET_AlignPrintHead();
-        else if (activeConnection == connection.connection_t.TYPE_USB)
+        else if (this.activeConnection == connection.connection_t.TYPE_USB)
           Module1.AlignPrintHead(this.USBPrinter);
         else
           MessageBox.Show("ERROR");
@@ -163,10 +162,9 @@ namespace ZenriTec
     {
       if (MessageBox.Show(Globals.LangRes[Module1.SelectedLanguage].GetString("PRINTHEAD_NOT_ALIGNED_DETAIL"), Globals.LangRes[Module1.SelectedLanguage].GetString("PRINTHEAD_NOT_ALIGNED"), MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) != DialogResult.OK)
         return;
-      connection.connection_t activeConnection = this.activeConnection;
-      if (activeConnection == connection.connection_t.TYPE_NET)
+      if (this.activeConnection == connection.connection_t.TYPE_NET)
         Module1.REST_NET_AlignPrintHead();
-      else if (activeConnection == connection.connection_t.TYPE_USB)
+      else if (this.activeConnection == connection.connection_t.TYPE_USB)
         Module1.AlignPrintHead(this.USBPrinter);
       else
         MessageBox.Show("ERROR");
@@ -420,9 +418,8 @@ namespace ZenriTec
     {
       using (@lock @lock = new @lock(this.printerStatusMutex))
       {
-        int usbPrinter = this.USBPrinter;
-        if (usbPrinter != -1 && this.activeConnection == connection.connection_t.TYPE_USB)
-          Module1.REST_USB_setMargins(usbPrinter, left, top);
+        if (this.USBPrinter != -1 && this.activeConnection == connection.connection_t.TYPE_USB)
+          Module1.REST_USB_setMargins(this.USBPrinter, left, top);
         else if (this.activeConnection == connection.connection_t.TYPE_NET)
           Module1.REST_NET_setMargins(left, top);
       }
@@ -431,23 +428,20 @@ namespace ZenriTec
     [return: MarshalAs(UnmanagedType.U1)]
     public bool SetNanoBlackAllowed(int allow)
     {
-      int num1 = 0;
-      bool flag;
+      int result = 0;
       using (@lock @lock = new @lock(this.printerStatusMutex))
       {
-        int usbPrinter = this.USBPrinter;
-        if (usbPrinter != -1 && this.activeConnection == connection.connection_t.TYPE_USB)
+        if (this.USBPrinter != -1 && this.activeConnection == connection.connection_t.TYPE_USB)
         {
-          num1 = Module1.REST_USB_SetAllowNanoKPigmentCMYPigment(usbPrinter, allow);
+          result = Module1.REST_USB_SetAllowNanoKPigmentCMYPigment(this.USBPrinter, allow);
         }
         else
         {
           if (this.activeConnection == connection.connection_t.TYPE_NET)
-            num1 = Module1.REST_NET_SetAllowNanoKPigmentCMYPigment(allow);
+            result = Module1.REST_NET_SetAllowNanoKPigmentCMYPigment(allow);
         }
-        flag = num1 != 0;
       }
-      return flag;
+      return result != 0;
     }
 
     private void ToolStripMenuItem_MARGINS_ADMIN_Click(object sender, EventArgs e)
