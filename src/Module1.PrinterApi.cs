@@ -26,17 +26,17 @@ internal partial class Module1
 		}
 	}
 
-	internal static void SetFlagA()
+	internal static void InitErrToLdFileMissing()
 	{
 		Module1.ERR_TO_LD_FILE_MISSING = 1;
 	}
 
-	internal static void SetFlagB()
+	internal static void InitErrToMoveLdFile()
 	{
 		Module1.ERR_TO_MOVE_LD_FILE = 2;
 	}
 
-	internal static void SetFlagC()
+	internal static void InitErrToReplaceLdFile()
 	{
 		Module1.ERR_TO_REPLACE_LD_FILE = 4;
 	}
@@ -344,47 +344,47 @@ internal partial class Module1
 		return Module1.GetBaseFirmwareVersionString(printerNo);
 	}
 
-	internal static void SetCounterTen()
+	internal static void InitAttrW()
 	{
 		Module1.attrW = 10;
 	}
 
-	internal static void SetCounterEleven()
+	internal static void InitAttrDef()
 	{
 		Module1.attrDef = 11;
 	}
 
-	internal static void SetPolicyA()
+	internal static void InitRValuesContents()
 	{
 		Module1.r_values_Contents = vc_attributes.YesNoMaybe.Yes;
 	}
 
-	internal static void SetPolicyB()
+	internal static void InitRValuesNullp()
 	{
 		Module1.r_values_Nullp = vc_attributes.YesNoMaybe.No;
 	}
 
-	internal static void SetPolicyC()
+	internal static void InitRValuesNotNull()
 	{
 		Module1.r_values_NotNull = vc_attributes.YesNoMaybe.Maybe;
 	}
 
-	internal static void SetModeZero()
+	internal static void InitRAccessRead()
 	{
 		Module1.r_access_Read = vc_attributes.AccessType.NoAccess;
 	}
 
-	internal static void SetModeOne()
+	internal static void InitRAccessWrite()
 	{
 		Module1.r_access_Write = vc_attributes.AccessType.Read;
 	}
 
-	internal static void SetModeTwo()
+	internal static void InitRAccessReadWrite()
 	{
 		Module1.r_access_ReadWrite = vc_attributes.AccessType.Write;
 	}
 
-	internal static void SetModeThree()
+	internal static void InitRAccessWrite2()
 	{
 		Module1.r_access_Write2 = vc_attributes.AccessType.ReadWrite;
 	}
@@ -481,37 +481,37 @@ internal partial class Module1
 		return 1;
 	}
 
-	internal static void SetPolicyD()
+	internal static void InitRValuesContents_0()
 	{
 		Module1.r_values_Contents_0 = vc_attributes.YesNoMaybe.Yes;
 	}
 
-	internal static void SetPolicyE()
+	internal static void InitRValuesNullp_0()
 	{
 		Module1.r_values_Nullp_0 = vc_attributes.YesNoMaybe.No;
 	}
 
-	internal static void SetPolicyF()
+	internal static void InitRValuesNotNull_0()
 	{
 		Module1.r_values_NotNull_0 = vc_attributes.YesNoMaybe.Maybe;
 	}
 
-	internal static void SetModeFour()
+	internal static void InitRAccessRead_0()
 	{
 		Module1.r_access_Read_0 = vc_attributes.AccessType.NoAccess;
 	}
 
-	internal static void SetModeFive()
+	internal static void InitRAccessWrite_0()
 	{
 		Module1.r_access_Write_0 = vc_attributes.AccessType.Read;
 	}
 
-	internal static void SetModeSix()
+	internal static void InitRAccessReadWrite_0()
 	{
 		Module1.r_access_ReadWrite_0 = vc_attributes.AccessType.Write;
 	}
 
-	internal static void SetModeSeven()
+	internal static void InitRAccessWrite2_0()
 	{
 		Module1.r_access_Write2_0 = vc_attributes.AccessType.ReadWrite;
 	}
@@ -521,12 +521,12 @@ internal partial class Module1
 		return Module1.wcsstr(_Str, _SubStr);
 	}
 
-	internal static void SetLimitInfinity()
+	internal static void InitDefaultBoundsNeg()
 	{
 		Module1.DefaultBoundsNeg = double.PositiveInfinity;
 	}
 
-	internal static void SetLimitCopy()
+	internal static void InitDefaultBoundsPos()
 	{
 		Module1.DefaultBoundsPos = Module1.DefaultBoundsNeg;
 	}
@@ -584,17 +584,17 @@ internal partial class Module1
 		Module1.ErrorWarningListBodySize = 0;
 	}
 
-	internal unsafe static void ResetCounterBdy()
+	internal unsafe static void InitSwrmFirst()
 	{
 		Module1.swrmFirst = null;
 	}
 
-	internal unsafe static void ResetCounterAwu()
+	internal unsafe static void InitEscWm1stSortim()
 	{
 		Module1.Esc_wm1st_sortim = null;
 	}
 
-	internal unsafe static void ResetCounterBea()
+	internal unsafe static void InitSwrm1stThumb()
 	{
 		Module1.swrm1stThumb = null;
 	}
@@ -828,67 +828,67 @@ internal partial class Module1
 		return *(int*)((byte*)status + 28) >> 12 & 1;
 	}
 
-	internal static void SetPolicyG()
+	internal static void InitRValuesContents_1()
 	{
 		Module1.r_values_Contents_1 = vc_attributes.YesNoMaybe.Yes;
 	}
 
-	internal static void SetPolicyH()
+	internal static void InitRValuesNullp_1()
 	{
 		Module1.r_values_Nullp_1 = vc_attributes.YesNoMaybe.No;
 	}
 
-	internal static void SetPolicyI()
+	internal static void InitRValuesNotNull_1()
 	{
 		Module1.r_values_NotNull_1 = vc_attributes.YesNoMaybe.Maybe;
 	}
 
-	internal static void SetModeEight()
+	internal static void InitRAccessRead_1()
 	{
 		Module1.r_access_Read_1 = vc_attributes.AccessType.NoAccess;
 	}
 
-	internal static void SetModeNine()
+	internal static void InitRAccessWrite_1()
 	{
 		Module1.r_access_Write_1 = vc_attributes.AccessType.Read;
 	}
 
-	internal static void SetModeTen()
+	internal static void InitRAccessReadWrite_1()
 	{
 		Module1.r_access_ReadWrite_1 = vc_attributes.AccessType.Write;
 	}
 
-	internal static void SetModeEleven()
+	internal static void InitRAccessWrite2_1()
 	{
 		Module1.r_access_Write2_1 = vc_attributes.AccessType.ReadWrite;
 	}
 
-	internal static void SetCodeOne()
+	internal static void InitErrToLdFileMissing_1()
 	{
 		Module1.ERR_TO_LD_FILE_MISSING_1 = 1;
 	}
 
-	internal static void SetCodeTwo()
+	internal static void InitErrToMoveLdFile_1()
 	{
 		Module1.ERR_TO_MOVE_LD_FILE_1 = 2;
 	}
 
-	internal static void SetCodeFour()
+	internal static void InitErrToReplaceLdFile_1()
 	{
 		Module1.ERR_TO_REPLACE_LD_FILE_1 = 4;
 	}
 
-	internal static void SetLimitInfinityB()
+	internal static void InitDefaultBoundsNeg_1()
 	{
 		Module1.DefaultBoundsNeg_1 = double.PositiveInfinity;
 	}
 
-	internal static void SetLimitCopyB()
+	internal static void InitDefaultBoundsPos_1()
 	{
 		Module1.DefaultBoundsPos_1 = Module1.DefaultBoundsNeg_1;
 	}
 
-	internal static void SetCodeThirtyTwo()
+	internal static void InitAttrContents_1()
 	{
 		Module1.attrContents_1 = 32;
 	}
@@ -1009,482 +1009,482 @@ internal partial class Module1
 		return _Next.container();
 	}
 
-	internal unsafe static void ResetCounterBdyB()
+	internal unsafe static void InitSwrmFirst_1()
 	{
 		Module1.swrmFirst = null;
 	}
 
-	internal unsafe static void ResetCounterAwuB()
+	internal unsafe static void InitEscWm1stSortim_1()
 	{
 		Module1.Esc_wm1st_sortim = null;
 	}
 
-	internal unsafe static void ResetCounterBeaB()
+	internal unsafe static void InitSwrm1stThumb_1()
 	{
 		Module1.swrm1stThumb = null;
 	}
 
-	internal static void SetPolicyJ()
+	internal static void InitRValuesContents_2()
 	{
 		Module1.r_values_Contents_2 = vc_attributes.YesNoMaybe.Yes;
 	}
 
-	internal static void SetPolicyK()
+	internal static void InitRValuesNullp_2()
 	{
 		Module1.r_values_Nullp_2 = vc_attributes.YesNoMaybe.No;
 	}
 
-	internal static void SetPolicyL()
+	internal static void InitRValuesNotNull_2()
 	{
 		Module1.r_values_NotNull_2 = vc_attributes.YesNoMaybe.Maybe;
 	}
 
-	internal static void SetModeTwelve()
+	internal static void InitRAccessRead_2()
 	{
 		Module1.r_access_Read_2 = vc_attributes.AccessType.NoAccess;
 	}
 
-	internal static void SetModeThirteen()
+	internal static void InitRAccessWrite_2()
 	{
 		Module1.r_access_Write_2 = vc_attributes.AccessType.Read;
 	}
 
-	internal static void SetModeFourteen()
+	internal static void InitRAccessReadWrite_2()
 	{
 		Module1.r_access_ReadWrite_2 = vc_attributes.AccessType.Write;
 	}
 
-	internal static void SetModeFifteen()
+	internal static void InitRAccessWrite2_2()
 	{
 		Module1.r_access_Write2_2 = vc_attributes.AccessType.ReadWrite;
 	}
 
-	internal static void SetCodeOneB()
+	internal static void InitErrToLdFileMissing_2()
 	{
 		Module1.ERR_TO_LD_FILE_MISSING_2 = 1;
 	}
 
-	internal static void SetCodeTwoB()
+	internal static void InitErrToMoveLdFile_2()
 	{
 		Module1.ERR_TO_MOVE_LD_FILE_2 = 2;
 	}
 
-	internal static void SetCodeFourB()
+	internal static void InitErrToReplaceLdFile_2()
 	{
 		Module1.ERR_TO_REPLACE_LD_FILE_2 = 4;
 	}
 
-	internal static void SetLimitInfinityC()
+	internal static void InitDefaultBoundsNeg_2()
 	{
 		Module1.DefaultBoundsNeg_2 = double.PositiveInfinity;
 	}
 
-	internal static void SetLimitCopyC()
+	internal static void InitDefaultBoundsPos_2()
 	{
 		Module1.DefaultBoundsPos_2 = Module1.DefaultBoundsNeg_2;
 	}
 
-	internal static void SetCodeThirtyTwoB()
+	internal static void InitAttrContents_2()
 	{
 		Module1.attrContents_2 = 32;
 	}
 
-	internal unsafe static void ResetCounterBdyC()
+	internal unsafe static void InitSwrmFirst_2()
 	{
 		Module1.swrmFirst = null;
 	}
 
-	internal unsafe static void ResetCounterAwuC()
+	internal unsafe static void InitEscWm1stSortim_2()
 	{
 		Module1.Esc_wm1st_sortim = null;
 	}
 
-	internal unsafe static void ResetCounterBeaC()
+	internal unsafe static void InitSwrm1stThumb_2()
 	{
 		Module1.swrm1stThumb = null;
 	}
 
-	internal static void SetPolicyM()
+	internal static void InitRValuesContents_3()
 	{
 		Module1.r_values_Contents_3 = vc_attributes.YesNoMaybe.Yes;
 	}
 
-	internal static void SetPolicyN()
+	internal static void InitRValuesNullp_3()
 	{
 		Module1.r_values_Nullp_3 = vc_attributes.YesNoMaybe.No;
 	}
 
-	internal static void SetPolicyO()
+	internal static void InitRValuesNotNull_3()
 	{
 		Module1.r_values_NotNull_3 = vc_attributes.YesNoMaybe.Maybe;
 	}
 
-	internal static void SetModeSixteen()
+	internal static void InitRAccessRead_3()
 	{
 		Module1.r_access_Read_3 = vc_attributes.AccessType.NoAccess;
 	}
 
-	internal static void SetModeSeventeen()
+	internal static void InitRAccessWrite_3()
 	{
 		Module1.r_access_Write_3 = vc_attributes.AccessType.Read;
 	}
 
-	internal static void SetModeEighteen()
+	internal static void InitRAccessReadWrite_3()
 	{
 		Module1.r_access_ReadWrite_3 = vc_attributes.AccessType.Write;
 	}
 
-	internal static void SetModeNineteen()
+	internal static void InitRAccessWrite2_3()
 	{
 		Module1.r_access_Write2_3 = vc_attributes.AccessType.ReadWrite;
 	}
 
-	internal static void SetCodeOneC()
+	internal static void InitErrToLdFileMissing_3()
 	{
 		Module1.ERR_TO_LD_FILE_MISSING_3 = 1;
 	}
 
-	internal static void SetCodeTwoC()
+	internal static void InitErrToMoveLdFile_3()
 	{
 		Module1.ERR_TO_MOVE_LD_FILE_3 = 2;
 	}
 
-	internal static void SetCodeFourC()
+	internal static void InitErrToReplaceLdFile_3()
 	{
 		Module1.ERR_TO_REPLACE_LD_FILE_3 = 4;
 	}
 
-	internal static void SetLimitInfinityD()
+	internal static void InitDefaultBoundsNeg_3()
 	{
 		Module1.DefaultBoundsNeg_3 = double.PositiveInfinity;
 	}
 
-	internal static void SetLimitCopyD()
+	internal static void InitDefaultBoundsPos_3()
 	{
 		Module1.DefaultBoundsPos_3 = Module1.DefaultBoundsNeg_3;
 	}
 
-	internal static void SetCodeThirtyTwoC()
+	internal static void InitAttrContents_3()
 	{
 		Module1.attrContents_3 = 32;
 	}
 
-	internal unsafe static void ResetCounterBdyD()
+	internal unsafe static void InitSwrmFirst_3()
 	{
 		Module1.swrmFirst = null;
 	}
 
-	internal unsafe static void ResetCounterAwuD()
+	internal unsafe static void InitEscWm1stSortim_3()
 	{
 		Module1.Esc_wm1st_sortim = null;
 	}
 
-	internal unsafe static void ResetCounterBeaD()
+	internal unsafe static void InitSwrm1stThumb_3()
 	{
 		Module1.swrm1stThumb = null;
 	}
 
-	internal static void SetPolicyP()
+	internal static void InitRValuesContents_4()
 	{
 		Module1.r_values_Contents_4 = vc_attributes.YesNoMaybe.Yes;
 	}
 
-	internal static void SetPolicyQ()
+	internal static void InitRValuesNullp_4()
 	{
 		Module1.r_values_Nullp_4 = vc_attributes.YesNoMaybe.No;
 	}
 
-	internal static void SetPolicyR()
+	internal static void InitRValuesNotNull_4()
 	{
 		Module1.r_values_NotNull_4 = vc_attributes.YesNoMaybe.Maybe;
 	}
 
-	internal static void SetModeTwenty()
+	internal static void InitRAccessRead_4()
 	{
 		Module1.r_access_Read_4 = vc_attributes.AccessType.NoAccess;
 	}
 
-	internal static void SetModeTwentyOne()
+	internal static void InitRAccessWrite_4()
 	{
 		Module1.r_access_Write_4 = vc_attributes.AccessType.Read;
 	}
 
-	internal static void SetModeTwentyTwo()
+	internal static void InitRAccessReadWrite_4()
 	{
 		Module1.r_access_ReadWrite_4 = vc_attributes.AccessType.Write;
 	}
 
-	internal static void SetModeTwentyThree()
+	internal static void InitRAccessWrite2_4()
 	{
 		Module1.r_access_Write2_4 = vc_attributes.AccessType.ReadWrite;
 	}
 
-	internal static void SetCodeOneD()
+	internal static void InitErrToLdFileMissing_4()
 	{
 		Module1.ERR_TO_LD_FILE_MISSING_4 = 1;
 	}
 
-	internal static void SetCodeTwoD()
+	internal static void InitErrToMoveLdFile_4()
 	{
 		Module1.ERR_TO_MOVE_LD_FILE_4 = 2;
 	}
 
-	internal static void SetCodeFourD()
+	internal static void InitErrToReplaceLdFile_4()
 	{
 		Module1.ERR_TO_REPLACE_LD_FILE_4 = 4;
 	}
 
-	internal static void SetLimitInfinityE()
+	internal static void InitDefaultBoundsNeg_4()
 	{
 		Module1.DefaultBoundsNeg_4 = double.PositiveInfinity;
 	}
 
-	internal static void SetLimitCopyE()
+	internal static void InitDefaultBoundsPos_4()
 	{
 		Module1.DefaultBoundsPos_4 = Module1.DefaultBoundsNeg_4;
 	}
 
-	internal static void SetCodeThirtyTwoD()
+	internal static void InitAttrContents_4()
 	{
 		Module1.attrContents_4 = 32;
 	}
 
-	internal unsafe static void ResetCounterBdyE()
+	internal unsafe static void InitSwrmFirst_4()
 	{
 		Module1.swrmFirst = null;
 	}
 
-	internal unsafe static void ResetCounterAwuE()
+	internal unsafe static void InitEscWm1stSortim_4()
 	{
 		Module1.Esc_wm1st_sortim = null;
 	}
 
-	internal unsafe static void ResetCounterBeaE()
+	internal unsafe static void InitSwrm1stThumb_4()
 	{
 		Module1.swrm1stThumb = null;
 	}
 
-	internal static void SetPolicyS()
+	internal static void InitRValuesContents_5()
 	{
 		Module1.r_values_Contents_5 = vc_attributes.YesNoMaybe.Yes;
 	}
 
-	internal static void SetPolicyT()
+	internal static void InitRValuesNullp_5()
 	{
 		Module1.r_values_Nullp_5 = vc_attributes.YesNoMaybe.No;
 	}
 
-	internal static void SetPolicyU()
+	internal static void InitRValuesNotNull_5()
 	{
 		Module1.r_values_NotNull_5 = vc_attributes.YesNoMaybe.Maybe;
 	}
 
-	internal static void SetModeTwentyFour()
+	internal static void InitRAccessRead_5()
 	{
 		Module1.r_access_Read_5 = vc_attributes.AccessType.NoAccess;
 	}
 
-	internal static void SetModeTwentyFive()
+	internal static void InitRAccessWrite_5()
 	{
 		Module1.r_access_Write_5 = vc_attributes.AccessType.Read;
 	}
 
-	internal static void SetModeTwentySix()
+	internal static void InitRAccessReadWrite_5()
 	{
 		Module1.r_access_ReadWrite_5 = vc_attributes.AccessType.Write;
 	}
 
-	internal static void SetModeTwentySeven()
+	internal static void InitRAccessWrite2_5()
 	{
 		Module1.r_access_Write2_5 = vc_attributes.AccessType.ReadWrite;
 	}
 
-	internal static void SetCodeOneE()
+	internal static void InitErrToLdFileMissing_5()
 	{
 		Module1.ERR_TO_LD_FILE_MISSING_5 = 1;
 	}
 
-	internal static void SetCodeTwoE()
+	internal static void InitErrToMoveLdFile_5()
 	{
 		Module1.ERR_TO_MOVE_LD_FILE_5 = 2;
 	}
 
-	internal static void SetCodeFourE()
+	internal static void InitErrToReplaceLdFile_5()
 	{
 		Module1.ERR_TO_REPLACE_LD_FILE_5 = 4;
 	}
 
-	internal static void SetLimitInfinityF()
+	internal static void InitDefaultBoundsNeg_5()
 	{
 		Module1.DefaultBoundsNeg_5 = double.PositiveInfinity;
 	}
 
-	internal static void SetLimitCopyF()
+	internal static void InitDefaultBoundsPos_5()
 	{
 		Module1.DefaultBoundsPos_5 = Module1.DefaultBoundsNeg_5;
 	}
 
-	internal static void SetCodeThirtyTwoE()
+	internal static void InitAttrContents_5()
 	{
 		Module1.attrContents_5 = 32;
 	}
 
-	internal unsafe static void ResetCounterBdyF()
+	internal unsafe static void InitSwrmFirst_5()
 	{
 		Module1.swrmFirst = null;
 	}
 
-	internal unsafe static void ResetCounterAwuF()
+	internal unsafe static void InitEscWm1stSortim_5()
 	{
 		Module1.Esc_wm1st_sortim = null;
 	}
 
-	internal unsafe static void ResetCounterBeaF()
+	internal unsafe static void InitSwrm1stThumb_5()
 	{
 		Module1.swrm1stThumb = null;
 	}
 
-	internal static void SetPolicyV()
+	internal static void InitRValuesContents_6()
 	{
 		Module1.r_values_Contents_6 = vc_attributes.YesNoMaybe.Yes;
 	}
 
-	internal static void SetPolicyW()
+	internal static void InitRValuesNullp_6()
 	{
 		Module1.r_values_Nullp_6 = vc_attributes.YesNoMaybe.No;
 	}
 
-	internal static void SetPolicyX()
+	internal static void InitRValuesNotNull_6()
 	{
 		Module1.r_values_NotNull_6 = vc_attributes.YesNoMaybe.Maybe;
 	}
 
-	internal static void SetModeTwentyEight()
+	internal static void InitRAccessRead_6()
 	{
 		Module1.r_access_Read_6 = vc_attributes.AccessType.NoAccess;
 	}
 
-	internal static void SetModeTwentyNine()
+	internal static void InitRAccessWrite_6()
 	{
 		Module1.r_access_Write_6 = vc_attributes.AccessType.Read;
 	}
 
-	internal static void SetModeThirty()
+	internal static void InitRAccessReadWrite_6()
 	{
 		Module1.r_access_ReadWrite_6 = vc_attributes.AccessType.Write;
 	}
 
-	internal static void SetModeThirtyOne()
+	internal static void InitRAccessWrite2_6()
 	{
 		Module1.r_access_Write2_6 = vc_attributes.AccessType.ReadWrite;
 	}
 
-	internal static void SetCodeOneF()
+	internal static void InitErrToLdFileMissing_6()
 	{
 		Module1.ERR_TO_LD_FILE_MISSING_6 = 1;
 	}
 
-	internal static void SetCodeTwoF()
+	internal static void InitErrToMoveLdFile_6()
 	{
 		Module1.ERR_TO_MOVE_LD_FILE_6 = 2;
 	}
 
-	internal static void SetCodeFourF()
+	internal static void InitErrToReplaceLdFile_6()
 	{
 		Module1.ERR_TO_REPLACE_LD_FILE_6 = 4;
 	}
 
-	internal static void SetLimitInfinityG()
+	internal static void InitDefaultBoundsNeg_6()
 	{
 		Module1.DefaultBoundsNeg_6 = double.PositiveInfinity;
 	}
 
-	internal static void SetLimitCopyG()
+	internal static void InitDefaultBoundsPos_6()
 	{
 		Module1.DefaultBoundsPos_6 = Module1.DefaultBoundsNeg_6;
 	}
 
-	internal static void SetCodeThirtyTwoF()
+	internal static void InitAttrContents_6()
 	{
 		Module1.attrContents_6 = 32;
 	}
 
-	internal unsafe static void ResetCounterBdyG()
+	internal unsafe static void InitSwrmFirst_6()
 	{
 		Module1.swrmFirst = null;
 	}
 
-	internal unsafe static void ResetCounterAwuG()
+	internal unsafe static void InitEscWm1stSortim_6()
 	{
 		Module1.Esc_wm1st_sortim = null;
 	}
 
-	internal unsafe static void ResetCounterBeaG()
+	internal unsafe static void InitSwrm1stThumb_6()
 	{
 		Module1.swrm1stThumb = null;
 	}
 
-	internal static void SetPolicyY()
+	internal static void InitRValuesContents_7()
 	{
 		Module1.r_values_Contents_7 = vc_attributes.YesNoMaybe.Yes;
 	}
 
-	internal static void SetPolicyZ()
+	internal static void InitRValuesNullp_7()
 	{
 		Module1.r_values_Nullp_7 = vc_attributes.YesNoMaybe.No;
 	}
 
-	internal static void SetPolicyAA()
+	internal static void InitRValuesNotNull_7()
 	{
 		Module1.r_values_NotNull_7 = vc_attributes.YesNoMaybe.Maybe;
 	}
 
-	internal static void SetModeThirtyTwo()
+	internal static void InitRAccessRead_7()
 	{
 		Module1.r_access_Read_7 = vc_attributes.AccessType.NoAccess;
 	}
 
-	internal static void SetModeThirtyThree()
+	internal static void InitRAccessWrite_7()
 	{
 		Module1.r_access_Write_7 = vc_attributes.AccessType.Read;
 	}
 
-	internal static void SetModeThirtyFour()
+	internal static void InitRAccessReadWrite_7()
 	{
 		Module1.r_access_ReadWrite_7 = vc_attributes.AccessType.Write;
 	}
 
-	internal static void SetModeThirtyFive()
+	internal static void InitRAccessWrite2_7()
 	{
 		Module1.r_access_Write2_7 = vc_attributes.AccessType.ReadWrite;
 	}
 
-	internal static void SetCodeOneG()
+	internal static void InitErrToLdFileMissing_7()
 	{
 		Module1.ERR_TO_LD_FILE_MISSING_7 = 1;
 	}
 
-	internal static void SetCodeTwoG()
+	internal static void InitErrToMoveLdFile_7()
 	{
 		Module1.ERR_TO_MOVE_LD_FILE_7 = 2;
 	}
 
-	internal static void SetCodeFourG()
+	internal static void InitErrToReplaceLdFile_7()
 	{
 		Module1.ERR_TO_REPLACE_LD_FILE_7 = 4;
 	}
 
-	internal static void SetLimitInfinityH()
+	internal static void InitDefaultBoundsNeg_7()
 	{
 		Module1.DefaultBoundsNeg_7 = double.PositiveInfinity;
 	}
 
-	internal static void SetLimitCopyH()
+	internal static void InitDefaultBoundsPos_7()
 	{
 		Module1.DefaultBoundsPos_7 = Module1.DefaultBoundsNeg_7;
 	}
 
-	internal static void SetCodeThirtyTwoG()
+	internal static void InitAttrContents_7()
 	{
 		Module1.attrContents_7 = 32;
 	}
