@@ -2,7 +2,7 @@ using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security;
-using Microsoft.VisualC.STLCLR;
+using Microsoft.VisualC.StlClr;
 
 internal partial class Module1
 {

@@ -38,9 +38,3 @@ namespace Microsoft.VisualC.StlClr.Generic
         bool less_than(IRandomAccessIterator<TValue> _Right);
     }
 }
-
-namespace Microsoft.VisualC.STLCLR
-{
-    /// <summary>Marks the STL/CLR namespace that Module1 imports; nothing in it is called.</summary>
-    internal static class Namespace { }
-}
