@@ -1044,7 +1044,7 @@ internal partial class Module1
         return errCode;
     }
 
-    internal static void ResetSocketHandle()
+    internal static void ResetRestSocket()
     {
         restSocket = uint.MaxValue;
     }

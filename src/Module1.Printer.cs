@@ -15,7 +15,7 @@ internal partial class Module1
     /// </summary>
     unsafe static Module1()
     {
-        ResetSocketHandle();
+        ResetRestSocket();
         ResetDiscoverySocket();
         ResetRestFileHandle();
         ResetPrintFileHandle();
